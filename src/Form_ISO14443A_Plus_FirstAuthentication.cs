@@ -1,0 +1,122 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsApplication1
+{
+    public partial class Form_ISO14443A_Plus_FirstAuthentication : Form
+    {
+        /// <summary>
+        /// Run uses this field without a null check, so SetClassLANRELIX_ISO14443A must be called before
+        /// Run.
+        /// </summary>
+        private ClassLANRELIX_ISO14443A LANRELIX_ISO14443A;
+
+        //----------
+        public void SetClassLANRELIX_ISO14443A(ClassLANRELIX_ISO14443A myLANRELIX_ISO14443A)
+        {
+            this.LANRELIX_ISO14443A = myLANRELIX_ISO14443A;
+        }
+        //----------
+        public int Run()
+        {
+            UInt16 TxCode = 0;
+            byte[] TxData = new byte[256];
+            int TxLen = 0;
+            UInt16 RetStatus = 0;
+            byte[] RxData = new byte[256];
+            int RxLen = 0;
+            int InvFuncRet;
+            byte[] u8Data16 = new byte[16];
+            int RealLen16 = 0;
+            byte[] u8Data6 = new byte[6];
+            int RealLen6 = 0;
+            richTextBox_Resp.Text = "";
+            richTextBox_Resp.Refresh();
+            if (checkBox_UsePcdCaps.Checked == true)
+            {
+                Textbox_PcdCaps.Enabled = false;
+                //PcdCaps
+                InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_PcdCaps.Text.PadLeft(8, '0'), out u8Data6, out RealLen6);
+                // Input errors return 0, the same value as a card-reported error below.
+                if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
+                if (InvFuncRet == -1) { return 0; }// -1 = user cancel...      
+            }
+            //AES key
+            InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_SendAesKey.Text.PadLeft(8, '0'), out u8Data16, out RealLen16);
+            if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
+            if (InvFuncRet == -1) { return 0; }// -1 = user cancel... 
+            // The combo is a DropDownList given index 0 in the constructor, so SelectedItem is
+            // always one of its hex strings, e.g. "4000". RealLen6 stays 0 unless PcdCaps was
+            // used.
+            this.LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_FristAuthentication_CONVTX((string)Combobox_SelectKeyNum.SelectedItem, u8Data16, RealLen6, u8Data6, out TxCode, out TxData, out TxLen);
+            InvFuncRet = this.LANRELIX_ISO14443A.PollingCmd(TxCode, TxData, TxLen, out RetStatus, out RxData, out RxLen);
+            switch (InvFuncRet)
+            {
+                case OprationState.OprationComplete:
+                    this.LANRELIX_ISO14443A.TextBoxLog.Text += "Complete Communicate!\r\n";
+                    break;
+                case OprationState.OprationTimeOut:
+                    this.LANRELIX_ISO14443A.TextBoxLog.Text += "Can not Communicate!\r\n";
+                    break;
+                case OprationState.NoRxResponse:
+                    this.LANRELIX_ISO14443A.TextBoxLog.Text += "No RX response!\r\n";
+                    break;
+                case OprationState.TxDataPckIsIncorrect:
+                    this.LANRELIX_ISO14443A.TextBoxLog.Text += "\r\nTX Data Pck not correct!\r\n";
+                    break;
+                case OprationState.RxDataPckIsIncorrect:
+                    this.LANRELIX_ISO14443A.TextBoxLog.Text += "RX Data Pck not correct!\r\n";
+                    break;
+            }
+            // Move the caret to the end so the log scrolls to the newest line.
+            this.LANRELIX_ISO14443A.TextBoxLog.SelectionStart = this.LANRELIX_ISO14443A.TextBoxLog.Text.Length;
+            this.LANRELIX_ISO14443A.TextBoxLog.ScrollToCaret();
+            this.LANRELIX_ISO14443A.TextBoxLog.Refresh();
+            // On transport failure, return the OprationState code. The response box stays empty
+            // from the start of Run.
+            if (InvFuncRet != OprationState.OprationComplete)
+            {
+                return InvFuncRet;
+            }
+            string usTmpStr = "";
+            // A first byte of 0x01 means success. Otherwise the status byte and any trailing bytes
+            // are shown in hex. For example, Rx {0x0C, 0xAB, 0xCD} shows "Response> 0C - Resp Err"
+            // and "Err Data> ABCD".
+            if (RxData[0] == 0x01)
+            {
+                usTmpStr = "Response> 01 - Resp OK\r\n";
+                InvFuncRet = OprationState.OprationComplete;
+            }
+            else
+            {
+                usTmpStr = "Response> " + System.Convert.ToString(Convert.ToInt32(RxData[0]), 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
+                if (RxLen > 1) { usTmpStr += "Err Data> " + System.BitConverter.ToString(RxData, 1, RxLen - 1).Replace("-", "") + "\r\n"; }
+                InvFuncRet = 0;
+            }
+            richTextBox_Resp.Text = usTmpStr;
+            richTextBox_Resp.Refresh();
+            return InvFuncRet;
+        }
+        //--------------------------------------------------------------------
+        public Form_ISO14443A_Plus_FirstAuthentication()
+        {
+            InitializeComponent();
+            this.Combobox_SelectKeyNum.SelectedIndex = 0;
+            // The box is already unchecked, so setting Checked to false raises no CheckedChanged.
+            // That is why the text box is disabled here by hand.
+            this.checkBox_UsePcdCaps.Checked = false; Textbox_PcdCaps.Enabled = false;
+        }
+        private void checkBox_UsePcdCaps_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBox_UsePcdCaps.Checked == true)
+            {
+                Textbox_PcdCaps.Enabled = true;
+            }
+            else
+            {
+                Textbox_PcdCaps.Enabled = false;
+            }
+        }
+
+    }
+}
