@@ -1693,4 +1693,36 @@ namespace WindowsApplication1
             Use1s
         }
     }
+
+    public class SubPck_Inventory16Slot
+    {
+        internal byte SubResp;
+        internal byte DSFID;
+        internal byte[] UID8Bytes;
+        internal byte[] ErrData;
+        public byte ErrDatalen;
+
+        public SubPck_Inventory16Slot()
+        {
+            SubResp = 0x00;
+            DSFID = 0x00;
+            UID8Bytes = new byte[8];
+            ErrData = new byte[32];
+            ErrDatalen = 0x00;
+        }
+    }
+
+    public class SubPck_ReadMultipleBlocks
+    {
+        internal byte BlockSecurity;
+        internal byte[] BlockData;
+        internal byte BlockDataLen;
+
+        public SubPck_ReadMultipleBlocks()
+        {
+            BlockSecurity = 0x00;
+            BlockData = new byte[32];
+            BlockDataLen = 0x00;
+        }
+    }
 }

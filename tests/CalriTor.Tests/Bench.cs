@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using ReaderStandIn;
+using WindowsApplication1;
+
+namespace CalriTor.Tests
+{
+    /// <summary>
+    /// A ClassCommu answered in-process by the reader stand-in's frame handler, with a log box,
+    /// as Form1 joins them.
+    /// </summary>
+    public class Bench
+    {
+        public readonly Reader Reader = new Reader();
+        public readonly ClassCommu Commu = new ClassCommu();
+        public readonly RichTextBox Log = new RichTextBox();
+
+        public Bench()
+        {
+            Commu.SetRawPollingFunction(Reader.Polling);
+            Commu.setTextboxLog(Log);
+        }
+    }
+}
