@@ -145,7 +145,6 @@ namespace WindowsApplication1
                     temp_str += "But Wrong Data format\r\n";
                     ret = 0;
                 }
-                ret = 1;
             }
             else
             {

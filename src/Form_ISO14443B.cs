@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 
-using UartRawFunctionDll;
-using AstSpeCmd14443BForCALVATRODll;
 
 namespace WindowsApplication1
 {

@@ -1,10 +1,7 @@
 using System;
 using System.IO;                // string write/read file
 
-// other include file
-using ExtendMethod;           // Form extend method
 
-using SelteFenTypeDef;
 
 
 namespace WindowsApplication1

@@ -52,7 +52,7 @@ namespace WindowsApplication1
 
             // The box holds two hex digits and a single digit is left-padded, so "7" is read as
             // 07. A failed conversion returns 0 before anything is sent and writes no log line.
-            Result = LANRELIX_ISO14443B.ConvertHexStr2Byte(Textbox_AFI.Text.PadLeft(2, '0'), out dummy);
+            Result = LANRELIX_ISO14443B.ConvertHexStr2Byte(Textbox_AFI.Text.PadLeft(2, '0'), ref dummy);
             if (Result != 1)
             {
                 return 0;
@@ -62,15 +62,15 @@ namespace WindowsApplication1
             // match that enum. For example, index 3 is the item "8".
             LANRELIX_ISO14443B.TYPESTD_B_WakeUp_CONVTX(dummy,
                                                   (ClassLANRELIX_ISO14443B.NumOfSlot)Combobox_NumOfSlots.SelectedIndex,
-                                                  out Tx_LEN,
+                                                  ref Tx_LEN,
                                                   ref Tx_FrameBuff,
-                                                  out Tx_FrameLen);
+                                                  ref Tx_FrameLen);
 
 
 
 
             Result = LANRELIX_ISO14443B.PollingCmd(Tx_LEN, Tx_FrameBuff, Tx_FrameLen,
-                                    out Rx_LEN, ref Rx_FrameBuff, out Rx_FrameLen);
+                                    ref Rx_LEN, ref Rx_FrameBuff, ref Rx_FrameLen);
 
             switch (Result)
             {
@@ -117,9 +117,9 @@ namespace WindowsApplication1
 
                 Result = LANRELIX_ISO14443B.TYPESTD_B_WakeUp_CONVRX_OK(Rx_FrameBuff,
                                                                 Rx_FrameLen,
-                                                                out PUPI,
-                                                                out AppData,
-                                                                out ProtocalInfo);
+                                                                ref PUPI,
+                                                                ref AppData,
+                                                                ref ProtocalInfo);
 
 
                 // The PUPI is saved only inside this branch, after the frame has decoded. It is
@@ -191,9 +191,9 @@ namespace WindowsApplication1
                     PollingStr += "App Data> " + BitConverter.ToString(AppData, 0, 4).Replace("-", "") + "\r\n";
 
                     LANRELIX_ISO14443B.ASTFUNC_CONV_AppData(AppData,
-                                                       out AFI,
-                                                       out CRC_B,
-                                                       out NumOfApp);
+                                                       ref AFI,
+                                                       ref CRC_B,
+                                                       ref NumOfApp);
 
                     PollingStr += "    AFI = " + Convert.ToString(AFI, 16).ToUpper().PadLeft(2, '0') + "\r\n";
                     PollingStr += "    CRC_B = " + BitConverter.ToString(CRC_B, 0, 2).Replace("-", "") + "\r\n";
@@ -205,24 +205,24 @@ namespace WindowsApplication1
                     PollingStr += "ProtocalInfo> " + BitConverter.ToString(ProtocalInfo, 0, 3).Replace("-", "") + "\r\n";
 
                     LANRELIX_ISO14443B.ASTFUNC_CONV_ProtocalInfo(ProtocalInfo,
-                                                            out BitRateCap,
-                                                            out MaxFS,
-                                                            out SFGI,
-                                                            out FWI,
-                                                            out ADCode,
-                                                            out FO);
+                                                            ref BitRateCap,
+                                                            ref MaxFS,
+                                                            ref SFGI,
+                                                            ref FWI,
+                                                            ref ADCode,
+                                                            ref FO);
 
                     PollingStr += "    BitRateCap = " + Convert.ToString(BitRateCap, 16).ToUpper().PadLeft(2, '0') + "\r\n";
 
                     LANRELIX_ISO14443B.ASTFUNC_CONV_BitRateCap(BitRateCap,
-                                                      out f106,
-                                                      out fSameRate,
-                                                      out f848Tx,
-                                                      out f424Tx,
-                                                      out f212Tx,
-                                                      out f848Rx,
-                                                      out f424Rx,
-                                                      out f212Rx);
+                                                      ref f106,
+                                                      ref fSameRate,
+                                                      ref f848Tx,
+                                                      ref f424Tx,
+                                                      ref f212Tx,
+                                                      ref f848Rx,
+                                                      ref f424Rx,
+                                                      ref f212Rx);
 
                     if (fSameRate)
                         PollingStr += "       Tag Must Use same Bit Rate both Tx and Rx\r\n";
@@ -269,8 +269,8 @@ namespace WindowsApplication1
                     PollingStr += "    Application Data Coding = " + ADCode.ToString() + "\r\n";
 
                     LANRELIX_ISO14443B.ASTFUNC_CONV_FO(FO,
-                                                  out Nad_required,
-                                                  out Cid_required);
+                                                  ref Nad_required,
+                                                  ref Cid_required);
                     PollingStr += "    Frame Option = ";
                     // NAD and CID support come from the frame option byte as two separate flags,
                     // so each is printed as supported or not supported.
