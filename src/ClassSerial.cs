@@ -296,6 +296,18 @@ namespace WindowsApplication1
 			strPrint = "Thread start " + Convert.ToString(Num[0],16).ToUpper().PadLeft(2, '0');
 
 			Console.WriteLine(strPrint);
+            // Mono never raises DataReceived, so there this thread takes in the bytes itself. If
+            // the port closes meanwhile, it waits for the timeout, as on a silent line.
+            try
+            {
+                while (Type.GetType("Mono.Runtime") != null && !whRcvRx.WaitOne(5))
+                    if (SerialPort1.BytesToRead > 0)
+                        Serial_DataReceived(null, null);
+            }
+            catch (Exception)
+            {
+
+            }
             whRcvRx.WaitOne();
 
 			strPrint = "Thread finish " + Convert.ToString(Num[0],16).ToUpper().PadLeft(2, '0');
