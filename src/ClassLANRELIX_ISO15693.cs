@@ -1266,6 +1266,7 @@ namespace WindowsApplication1
                         // On error the whole length is error data copied into ErrData.
                         len = RxDataPck[index++];
                         count++;
+                        ReturnMySubPck[slot].ErrDatalen = len;
                         i = 0;
                         while (i < len)
                         {
@@ -1613,6 +1614,43 @@ namespace WindowsApplication1
             NoLock,
             LockPage0,
             LockPage1
+        }
+
+        /// <summary>
+        /// The codes that PollingCmd returns, by the names some forms use (see OprationState).
+        /// </summary>
+        public enum PollingStaus
+        {
+            Stus_Success = 1,
+            Stus_TxTimeout = 0,
+            Stus_RxTimeout = -1,
+            Stus_InvalidTxPacket = -2,
+            Stus_InvalidRxPacket = -3
+        }
+
+        /// <summary>
+        /// The same PollingCmd codes under the names Form_ISO15693_GetPasswordMode uses.
+        /// </summary>
+        public enum RetEnum
+        {
+            CommunCorrect = 1,
+            CommunRetError = 0,
+            ResponseNull = -1,
+            TX_DataPckError = -2,
+            RX_DataPckError = -3
+        }
+
+        /// <summary>
+        /// The status byte at index 0 of a reply: 0x01 means the reader carried out the command.
+        /// </summary>
+        public enum FuncRtnCode
+        {
+            Succ = 1
+        }
+
+        public enum ResponseResult
+        {
+            Resp_OK = 1
         }
 
         public enum OperationMode

@@ -323,7 +323,7 @@ namespace WindowsApplication1
 			}
 			// SelectedIndex is cast straight to OperationMode, so the combo items must stay in the
 			// same order as that enum.
-			status = LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, (ClassLANRELIX_ISO15693.OperationMode) ComboBox_OptMode.SelectedIndex, ref InvReqFlag);
+			LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, (ClassLANRELIX_ISO15693.OperationMode) ComboBox_OptMode.SelectedIndex, ref InvReqFlag);
 			
 
 			// The UID is parsed even when its box is hidden. A result of 0 or -1 stops the command

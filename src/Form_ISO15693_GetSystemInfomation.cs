@@ -71,12 +71,12 @@ namespace WindowsApplication1
                                                         (bool)Checkbox_Option_Flag.Checked,
                                                         (bool)Checkbox_ProtoExtFlag.Checked,
                                                         (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex,
-                                                        out Send_Flag);
+                                                        ref Send_Flag);
 
             // The UID text is parsed in every operation mode, not only Address Mode. A result of 0
             // or -1 ends Run with 0 before anything is sent, writes no log line and leaves the
             // response box empty.
-            Result = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, out Send_UID, out SendUID_Cnt);
+            Result = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref Send_UID, ref SendUID_Cnt);
             if (Result == 0)
             {
                 //Index_UID error;
@@ -91,11 +91,11 @@ namespace WindowsApplication1
 
             LANRELIX_ISO15693.TYPESTD_GetSystemInfomation_CONVTX(Send_Flag,
                                       Send_UID,
-                                      out Tx_LEN, ref Tx_FrameBuff, out Tx_FrameLen);
+                                      ref Tx_LEN, ref Tx_FrameBuff, ref Tx_FrameLen);
 
 
             Result = LANRELIX_ISO15693.PollingCmd(Tx_LEN, Tx_FrameBuff, Tx_FrameLen,
-                                     out Rx_LEN, ref Rx_FrameBuff, out Rx_FrameLen);
+                                     ref Rx_LEN, ref Rx_FrameBuff, ref Rx_FrameLen);
 
             switch (Result)
             {
@@ -153,12 +153,12 @@ namespace WindowsApplication1
 
                 Result = LANRELIX_ISO15693.TYPESTD_GetSystemInfomation_CONVRX_OK(Rx_FrameBuff,
                                                           Rx_FrameLen,
-                                                          out Inventory_Flag,
-                                                          out F_UID,
-                                                          out DSFID,
-                                                          out AFI,
-                                                          out VICCmemSize,
-                                                          out ICRef);
+                                                          ref Inventory_Flag,
+                                                          ref F_UID,
+                                                          ref DSFID,
+                                                          ref AFI,
+                                                          ref VICCmemSize,
+                                                          ref ICRef);
                 if (Result == 1)
                 {
                     PollingStr = "Response> 01 - Resp OK\r\n";
@@ -186,8 +186,8 @@ namespace WindowsApplication1
 
 
                     LANRELIX_ISO15693.ASTFUNC_CONV_UID(F_UID,
-                                                  out F_VendorD,
-                                                  out F_UIDS);
+                                                  ref F_VendorD,
+                                                  ref F_UIDS);
 
                     PollingStr += "    Manufacturer Code = " + Convert.ToString(F_VendorD, 16).ToUpper().PadLeft(2, '0') + "\r\n";
                     PollingStr += "    Serial Number = " + BitConverter.ToString(F_UIDS, 0, 6).Replace("-", "") + "\r\n";
@@ -209,8 +209,8 @@ namespace WindowsApplication1
 
 
                         LANRELIX_ISO15693.ASTFUNC_CONV_VICCMemSize(VICCmemSize,
-                                                             out F_BlockSize,
-                                                             out F_NumOfBlocks);
+                                                             ref F_BlockSize,
+                                                             ref F_NumOfBlocks);
 
 
                         PollingStr += "BlockSize = " + Convert.ToString(F_BlockSize, 16).ToUpper().PadLeft(2, '0') + ", ";

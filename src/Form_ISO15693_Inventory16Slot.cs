@@ -50,10 +50,10 @@ namespace WindowsApplication1
                                                     (bool)Checkbox_Option_Flag.Checked,
                                                     (bool)Checkbox_ProtoExtFlag.Checked,
                                                     (bool)Checkbox_AFI.Checked,
-                                                    out InvMode);
+                                                    ref InvMode);
 
             // resolve the AFI Value            
-            status = LANRELIX_ISO15693.ConvertHexStr2Byte(Textbox_AFI.Text.PadLeft(2,'0'), out AFIvalue);
+            status = LANRELIX_ISO15693.ConvertHexStr2Byte(Textbox_AFI.Text.PadLeft(2,'0'), ref AFIvalue);
             // PadLeft turns one digit into a byte ("5" -> "05") and an empty box into "00". The
             // AFI text is parsed even while its box is hidden, so bad hidden text still aborts
             // Run.
@@ -63,7 +63,7 @@ namespace WindowsApplication1
             }
 
             // resolve the Mask info
-            status = LANRELIX_ISO15693.ConvertHexStr2Byte(Textbox_MarkLen.Text.PadLeft(2, '0'), out MaskLen);
+            status = LANRELIX_ISO15693.ConvertHexStr2Byte(Textbox_MarkLen.Text.PadLeft(2, '0'), ref MaskLen);
             // Mask Len is read as hex, so "20" means 32.
             if (status != 1)
             {
@@ -93,10 +93,10 @@ namespace WindowsApplication1
                                                         AFIvalue,
                                                         MaskLen,
                                                         MaskValue,
-                                                        out cmdCF_len, out cmdCF_dat, out cmdCF_dat_len);
+                                                        ref cmdCF_len, ref cmdCF_dat, ref cmdCF_dat_len);
 
             // send cmd & show response
-            status = LANRELIX_ISO15693.PollingCmd(cmdCF_len, cmdCF_dat, cmdCF_dat_len, out respCF_len, out respCF_dat, out respCF_dat_len);
+            status = LANRELIX_ISO15693.PollingCmd(cmdCF_len, cmdCF_dat, cmdCF_dat_len, ref respCF_len, ref respCF_dat, ref respCF_dat_len);
             switch (status)
             {
                 case 1: LANRELIX_ISO15693.TextBoxLog.Text += "Complete Communicate!\r\n"; break;
@@ -144,7 +144,7 @@ namespace WindowsApplication1
                 // do parsing INV response at OK case
                 status = LANRELIX_ISO15693.TYPESTD_Inventory16Slot_CONVRX_OK(respCF_dat,
                                                                         respCF_dat_len,
-                                                                        out SlotMap,
+                                                                        ref SlotMap,
                                                                         ref Subresp);
                 if (status == 1)
                 {

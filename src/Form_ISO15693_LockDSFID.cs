@@ -27,7 +27,7 @@ namespace WindowsApplication1
             int RxLen = 0;
             int InvFuncRet;
             byte NonInventoryMode = 0;
-            byte[] u8UIDArray = new byte[8]; int RealLen;
+            byte[] u8UIDArray = new byte[8]; int RealLen = 0;
             richTextBox_Resp.Text = "";
             richTextBox_Resp.Refresh();
 
@@ -45,16 +45,16 @@ namespace WindowsApplication1
                             Checkbox_RFU_Flag.Checked,
                             Checkbox_Option_Flag.Checked,
                             Checkbox_ProtoExtFlag.Checked, (ClassLANRELIX_ISO15693.OperationMode)this.ComboBox_OptMode.SelectedIndex,
-                            out NonInventoryMode);
+                            ref NonInventoryMode);
             #endregion
             //UID Value
-            InvFuncRet = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, out u8UIDArray, out RealLen);
+            InvFuncRet = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref u8UIDArray, ref RealLen);
             if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
             if (InvFuncRet == -1) { return 0; }// -1 = user cancel...      
             LANRELIX_ISO15693.TYPESTD_LockDSFID_CONVTX(NonInventoryMode,
                             u8UIDArray,
-                            out TxCode, out TxData, out TxLen);
-            InvFuncRet = LANRELIX_ISO15693.PollingCmd(TxCode, TxData, TxLen, out RetStatus, out RxData, out RxLen);
+                            ref TxCode, ref TxData, ref TxLen);
+            InvFuncRet = LANRELIX_ISO15693.PollingCmd(TxCode, TxData, TxLen, ref RetStatus, ref RxData, ref RxLen);
             switch (InvFuncRet)
             {
                 case OprationState.OprationComplete:

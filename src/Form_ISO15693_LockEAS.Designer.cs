@@ -56,11 +56,11 @@ namespace WindowsApplication1
                                    this.Checkbox_Option_Flag.Checked,
                                    this.Checkbox_ProtoExtFlag.Checked,
                                    (ClassLANRELIX_ISO15693.OperationMode)this.ComboBox_OptMode.SelectedIndex,
-                                   out ISO15693_Flag);
+                                   ref ISO15693_Flag);
 
             // 把使用者輸入的 UID 字串，轉成 Byte Array 的格式.
             // 另外有做錯誤偵測.
-            RetVal = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, out ISO15693_UID, out UID_BitSize);
+            RetVal = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref ISO15693_UID, ref UID_BitSize);
             if (RetVal == 0) // byte.TryParse fail.
             {
                 return (0);
@@ -71,12 +71,12 @@ namespace WindowsApplication1
             }
             
             // 根據使用者介面的輸入，建立 ISO15693 LockEAS Command形式 與 Data 值.
-            LANRELIX_ISO15693.TYPESICCus_LockEAS_CONVTX(ISO15693_Flag, ISO15693_UID, out TxDataPckLen, out TxDataPck, out TxNBits);
+            LANRELIX_ISO15693.TYPESICCus_LockEAS_CONVTX(ISO15693_Flag, ISO15693_UID, ref TxDataPckLen, ref TxDataPck, ref TxNBits);
 
 
             // 將剛剛建立好的 ISO15693 LockEAS 格式命令 送出，並接收到 Response 字串陣列.
             // 也錄下傳送 與 接收 資料的長度
-            RetVal = LANRELIX_ISO15693.PollingCmd(TxDataPckLen, TxDataPck, TxNBits, out RxDataPckLen, out RxDataPck, out RxNBits);
+            RetVal = LANRELIX_ISO15693.PollingCmd(TxDataPckLen, TxDataPck, TxNBits, ref RxDataPckLen, ref RxDataPck, ref RxNBits);
             
             // 根據收送的過程，訂出 log string.
             switch(RetVal)

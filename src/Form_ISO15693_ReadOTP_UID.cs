@@ -40,11 +40,11 @@ namespace WindowsApplication1
             }
 
             // The combo index is cast to OperationMode, so the item order must match that enum.
-            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, ((ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex), out RequestFlag);
+            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, ((ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex), ref RequestFlag);
 
             // The UID is parsed even when address mode is off. Both failure codes return 0 before
             // sending, with no log entry.
-            i = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, out Txt_UID, out Txt_UID_Len);
+            i = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref Txt_UID, ref Txt_UID_Len);
             if (i == 0)
             {
                 return 0;
@@ -53,14 +53,14 @@ namespace WindowsApplication1
             {
                 return 0;
             }
-            LANRELIX_ISO15693.TYPESICCus_ReadOTP_UID_CONVTX(RequestFlag, Txt_UID, out TxTCmdCode, out TxTData, out TxTData_Len);
+            LANRELIX_ISO15693.TYPESICCus_ReadOTP_UID_CONVTX(RequestFlag, Txt_UID, ref TxTCmdCode, ref TxTData, ref TxTData_Len);
 
             i = LANRELIX_ISO15693.PollingCmd(TxTCmdCode,
                                         TxTData,
                                         TxTData_Len,
-                                        out RxTCmdCode,
-                                        out RxTData,
-                                        out RxTData_Len);
+                                        ref RxTCmdCode,
+                                        ref RxTData,
+                                        ref RxTData_Len);
             switch (i)
             {
                 case 1:
@@ -108,10 +108,9 @@ namespace WindowsApplication1
             if (RxTData[0] == (byte)(0x01))
             {
                 byte[] UID;
-                // The out parameter replaces this array. Printing 6 bytes relies on the array from
-                // CONVRX_OK having at least 6.
+                // CONVRX_OK fills the first 6 bytes of this array, which are printed below.
                 UID = new byte[6];
-                i = LANRELIX_ISO15693.TYPESICCus_ReadOTP_UID_CONVRX_OK(RxTData, RxTData_Len, out UID);
+                i = LANRELIX_ISO15693.TYPESICCus_ReadOTP_UID_CONVRX_OK(RxTData, RxTData_Len, ref UID);
                 // A 01 status alone is not success; the reply must also decode.
                 if (i == 1)
                 {
@@ -169,7 +168,7 @@ namespace WindowsApplication1
         /// </summary>
         private void ComboBox_OptMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ComboBox_OptMode.SelectedIndex == ((int)ClassLANRELIX_ISO15693.OperationMode.AddressMode))
+            if (ComboBox_OptMode.SelectedIndex == ((int)ClassLANRELIX_ISO15693.OperationMode.AddrMode))
             {
                 label_UID.Enabled = true;
                 Textbox_SendUID.Enabled = true;

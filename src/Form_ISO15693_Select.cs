@@ -56,7 +56,7 @@ namespace WindowsApplication1
                                                         (bool)Checkbox_Option_Flag.Checked,
                                                         (bool)Checkbox_ProtoExtFlag.Checked,
                                                         (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex,
-                                                        out nonInvMode);
+                                                        ref nonInvMode);
 
             // resolve the UID
             status = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref key, ref key_len);
@@ -75,10 +75,10 @@ namespace WindowsApplication1
             // make protcal       
             LANRELIX_ISO15693.TYPESTD_Select_CONVTX(nonInvMode,
                                                key,
-                                               out cmdCF_len, out cmdCF_dat, out cmdCF_dat_len);
+                                               ref cmdCF_len, ref cmdCF_dat, ref cmdCF_dat_len);
 
             // send cmd & show response
-            status = LANRELIX_ISO15693.PollingCmd(cmdCF_len, cmdCF_dat, cmdCF_dat_len, out respCF_len, out respCF_dat, out respCF_dat_len);
+            status = LANRELIX_ISO15693.PollingCmd(cmdCF_len, cmdCF_dat, cmdCF_dat_len, ref respCF_len, ref respCF_dat, ref respCF_dat_len);
             switch (status)
             {
 

@@ -46,11 +46,11 @@ namespace WindowsApplication1
 
             // The combo index is cast straight to OperationMode, so the item order must match that
             // enum.
-            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, ((ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex), out RequestFlag);
+            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, ((ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex), ref RequestFlag);
 
             // The UID is parsed in every operation mode, even while its box is disabled. Either
             // failure code returns 0 before anything is sent, and nothing is logged.
-            i = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, out Txt_UID, out Txt_UID_Len);
+            i = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref Txt_UID, ref Txt_UID_Len);
             if (i == 0)
             {
                 return 0;
@@ -62,16 +62,16 @@ namespace WindowsApplication1
 
             // The lock-mode index is cast straight to OTPLockMode, so its items must stay in enum
             // order.
-            LANRELIX_ISO15693.ASTFUNC_CONV_OTPMode(Checkbox_LockOTP.Checked, ((ClassLANRELIX_ISO15693.OTPLockMode)Checkbox_SendOTP_MODE.SelectedIndex), out OTPLockMByte);
+            LANRELIX_ISO15693.ASTFUNC_CONV_OTPMode(Checkbox_LockOTP.Checked, ((ClassLANRELIX_ISO15693.OTPLockMode)Checkbox_SendOTP_MODE.SelectedIndex), ref OTPLockMByte);
 
-            LANRELIX_ISO15693.TYPESICCus_SetOTP_CONVTX(RequestFlag, Txt_UID, OTPLockMByte, out TxTCmdCode, out TxTData, out TxTData_Len);
+            LANRELIX_ISO15693.TYPESICCus_SetOTP_CONVTX(RequestFlag, Txt_UID, OTPLockMByte, ref TxTCmdCode, ref TxTData, ref TxTData_Len);
 
             i = LANRELIX_ISO15693.PollingCmd(TxTCmdCode,
                                         TxTData,
                                         TxTData_Len,
-                                        out RxTCmdCode,
-                                        out RxTData,
-                                        out RxTData_Len);
+                                        ref RxTCmdCode,
+                                        ref RxTData,
+                                        ref RxTData_Len);
             switch (i)
             {
                 case 1:
@@ -165,7 +165,7 @@ namespace WindowsApplication1
         /// </summary>
         private void ComboBox_OptMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ComboBox_OptMode.SelectedIndex == ((int)ClassLANRELIX_ISO15693.OperationMode.AddressMode))
+            if (ComboBox_OptMode.SelectedIndex == ((int)ClassLANRELIX_ISO15693.OperationMode.AddrMode))
             {
                 label_UID.Enabled = true;
                 Textbox_SendUID.Enabled = true;
