@@ -14,6 +14,11 @@ namespace WindowsApplication1
     public class ClassLANRELIX_ISO14443A
     {
         #region 變數區
+        /// <summary>
+        /// The status byte of a reply that the reader accepted.
+        /// </summary>
+        public const byte CMD_ACK = 0x01;
+
         internal RichTextBox TextBoxLog;                //使用單一視窗來Log Debug資訊
 
         internal ComboBox ComboBox_RF_Power;            //使用UI的下拉是選擇器來設定射頻(RF)強度

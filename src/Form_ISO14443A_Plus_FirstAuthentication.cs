@@ -36,20 +36,20 @@ namespace WindowsApplication1
             {
                 Textbox_PcdCaps.Enabled = false;
                 //PcdCaps
-                InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_PcdCaps.Text.PadLeft(8, '0'), out u8Data6, out RealLen6);
+                InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_PcdCaps.Text.PadLeft(8, '0'), ref u8Data6, ref RealLen6);
                 // Input errors return 0, the same value as a card-reported error below.
                 if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
                 if (InvFuncRet == -1) { return 0; }// -1 = user cancel...      
             }
             //AES key
-            InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_SendAesKey.Text.PadLeft(8, '0'), out u8Data16, out RealLen16);
+            InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_SendAesKey.Text.PadLeft(8, '0'), ref u8Data16, ref RealLen16);
             if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
             if (InvFuncRet == -1) { return 0; }// -1 = user cancel... 
             // The combo is a DropDownList given index 0 in the constructor, so SelectedItem is
             // always one of its hex strings, e.g. "4000". RealLen6 stays 0 unless PcdCaps was
             // used.
-            this.LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_FristAuthentication_CONVTX((string)Combobox_SelectKeyNum.SelectedItem, u8Data16, RealLen6, u8Data6, out TxCode, out TxData, out TxLen);
-            InvFuncRet = this.LANRELIX_ISO14443A.PollingCmd(TxCode, TxData, TxLen, out RetStatus, out RxData, out RxLen);
+            this.LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_FristAuthentication_CONVTX((string)Combobox_SelectKeyNum.SelectedItem, u8Data16, RealLen6, u8Data6, ref TxCode, ref TxData, ref TxLen);
+            InvFuncRet = this.LANRELIX_ISO14443A.PollingCmd(TxCode, TxData, TxLen, ref RetStatus, ref RxData, ref RxLen);
             switch (InvFuncRet)
             {
                 case OprationState.OprationComplete:

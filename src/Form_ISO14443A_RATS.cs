@@ -2,15 +2,12 @@ using System;
 using System.IO;                // string write/read file
 
 // other include file
-using ExtendMethod;           // Form extend method
 
-using SelteFenTypeDef;
 
 using System.Windows.Forms;    // Messagebox
 using System.Threading;     // Thread
 using System.Drawing;       // color
 
-using RD220_HF_Console;
 
 
 namespace WindowsApplication1

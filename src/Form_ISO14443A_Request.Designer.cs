@@ -41,12 +41,12 @@ namespace WindowsApplication1
 
             
             // 建立 ISO14443A Request Command ， 內部沒什麼變數可以改(自動將常態型的命令轉換成 系統型的格式).
-            LANRELIX_ISO14443A.TYPESTD_A_Request_CONVTX(out TxDataPckLen, out TxDataPck, out TxNBits);
+            LANRELIX_ISO14443A.TYPESTD_A_Request_CONVTX(ref TxDataPckLen, ref TxDataPck, ref TxNBits);
 
 
             // 將剛剛建立好的 ISO14443A Request 格式命令 送出，並接收到 Response 字串陣列.
             // 也錄下傳送 與 接收 資料的長度
-            RetVal = LANRELIX_ISO14443A.PollingCmd(TxDataPckLen, TxDataPck, TxNBits, out RxDataPckLen, out RxDataPck, out RxNBits);
+            RetVal = LANRELIX_ISO14443A.PollingCmd(TxDataPckLen, TxDataPck, TxNBits, ref RxDataPckLen, ref RxDataPck, ref RxNBits);
             
             // 根據收送的過程，訂出 log string.
             switch(RetVal)
@@ -88,14 +88,14 @@ namespace WindowsApplication1
 
                 ATQA = new byte[2];
 
-                RetVal = this.LANRELIX_ISO14443A.TYPESTD_A_Request_CONVRX_OK(RxDataPck, RxNBits, out ATQA);
+                RetVal = this.LANRELIX_ISO14443A.TYPESTD_A_Request_CONVRX_OK(RxDataPck, RxNBits, ref ATQA);
                 if (RetVal == 1)
                 {
                     UIDSize = ClassLANRELIX_ISO14443A.UIDSize.SingleLvl;
                     BitFrameAnti = 0x00;
                     DataStr2UI = "Response> 01 - Resp OK\r\n";
                     DataStr2UI += "ATQA> " + BitConverter.ToString(ATQA, 0, 2).Replace("-", "") + " - ";
-                    LANRELIX_ISO14443A.ASTFUNC_CONV_ATQA(ATQA, out UIDSize, out BitFrameAnti);
+                    LANRELIX_ISO14443A.ASTFUNC_CONV_ATQA(ATQA, ref UIDSize, ref BitFrameAnti);
                     DataStr2UI += "UIDSize = " + UIDSize.ToString() + " , ";
                     DataStr2UI += "BitFrameAnti = " + Convert.ToString(BitFrameAnti, 16).ToUpper().PadLeft(2, '0');
                     DataStr2UI += "\r\n";
