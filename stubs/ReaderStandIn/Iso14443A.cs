@@ -97,9 +97,18 @@ namespace ReaderStandIn
             }
 
             /// <summary>A data block of the authenticated sector: not block 0, not a trailer.</summary>
-            public bool DataBlockOpen(int block) { return block > 0 && block < Blocks && block % 4 != 3 && AuthSector == block / 4; }
+            public bool DataBlockOpen(int block) { return block % 4 != 3 && block > 0 && BlockOpen(block); }
 
-            public bool BlockOpen(int block) { return block < Blocks && AuthSector == block / 4; }
+            public bool BlockOpen(int block) { return Selected && block < Blocks && AuthSector == block / 4; }
+
+            /// <summary>HLTA or DESELECT: the card sleeps and forgets its authentication.</summary>
+            public void Halt()
+            {
+                if (Selected)
+                    State = CardState.Halt;
+                AuthSector = -1;
+                PlusAuthKey = -1;
+            }
 
             /// <summary>REQA (or WUPA when wakeUp), anticollision and select of cascade level 1.</summary>
             public bool Activate(bool wakeUp)
@@ -195,12 +204,7 @@ namespace ReaderStandIn
                 c.State = CardState.Active;
                 return Ok(new[] { c.Sak });
             };
-            handlers[0x0A14] = d =>
-            {
-                if (c.Selected)
-                    c.State = CardState.Halt;
-                return Ok();
-            };
+            handlers[0x0A14] = d => { c.Halt(); return Ok(); };
             handlers[0x0A15] = d => d.Length == 1 ? Rats(c, d[0]) : Err();
             handlers[0x0A16] = d =>
             {
@@ -231,7 +235,7 @@ namespace ReaderStandIn
             handlers[0x0A40] = d =>
             {
                 int bnr = d.Length == 19 ? d[1] << 8 | d[2] : -1;
-                if (!c.Selected || !c.InPerso || d[0] > 1 || !(bnr >= 0 && bnr < ProximityCard.Blocks || c.Perso.ContainsKey(bnr)))
+                if (!c.Selected || !c.InPerso || d[0] > 1 || !(bnr > 0 && bnr < ProximityCard.Blocks || c.Perso.ContainsKey(bnr)))
                     return Err();
                 if (bnr < ProximityCard.Blocks)
                     c.Block[bnr] = Part(d, 3, 16);
@@ -352,13 +356,12 @@ namespace ReaderStandIn
         {
             if ((f[0] == 0xC2 && f.Length == 1 || f[0] == 0xCA && f.Length == 2 && f[1] == c.Cid) && c.State == CardState.Protocol)
             {
-                c.State = CardState.Halt;
+                c.Halt();
                 return Ok(f);
             }
             if (f[0] == 0x50 && f.Length == 2 && f[1] == 0x00)
             {
-                if (c.Selected)
-                    c.State = CardState.Halt;
+                c.Halt();
                 return Ok();
             }
             if (f[0] == 0xE0 && f.Length == 2)
