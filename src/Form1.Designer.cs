@@ -1022,7 +1022,8 @@ namespace WindowsApplication1
         {
             toolStripTextBox_SeqNum.Text = Convert.ToString(Commu1.SeqNum_Tx, 16).ToUpper().PadLeft(2, '0');
             toolStripTextBox_DevID.Text = Convert.ToString(Commu1.DevID_Tx, 16).ToUpper().PadLeft(2, '0');
-            ComPortDetection1.RegisterComPortNotification(this.Handle);
+            // The port detection calls Windows' user32/setupapi, which Mono lacks.
+            if (Type.GetType("Mono.Runtime") == null) ComPortDetection1.RegisterComPortNotification(this.Handle);
         }
 
         private void sERIALPORTToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -1114,7 +1115,7 @@ namespace WindowsApplication1
                 strComPortSelected = strCom;
                 toolStripStatusLabel_COMPORT.Text = "Open " + strCom;
                 toolStripStatusLabel_BaudRate.Text = "115200";
-                Flg_Check_Removed_ComPort = ComPortDetection1.Device_Check_Matched_ComPort(strComPortSelected);
+                Flg_Check_Removed_ComPort = Type.GetType("Mono.Runtime") == null && ComPortDetection1.Device_Check_Matched_ComPort(strComPortSelected);
             }
         }
 
