@@ -2,6 +2,9 @@ using System.Windows.Forms;
 using ReaderStandIn;
 using WindowsApplication1;
 
+// WinForms under Mono, and ClassSerial's static receive state, take one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CalriTor.Tests
 {
     /// <summary>

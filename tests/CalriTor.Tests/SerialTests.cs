@@ -7,11 +7,6 @@ using Xunit;
 
 namespace CalriTor.Tests
 {
-    // ClassSerial keeps its receive state in static fields, so nothing else runs beside these tests.
-    [CollectionDefinition("Serial", DisableParallelization = true)]
-    public class SerialCollection { }
-
-    [Collection("Serial")]
     public class SerialTests
     {
         /// <summary>
