@@ -66,21 +66,12 @@ namespace WindowsApplication1
 		private ArrayList Al_AstCmd = new ArrayList();
 
 		/// <summary>
-		/// The rows of checkedListBox_ListCmd, in the order the constructor adds them; the value is
-		/// the list index. The None_ rows are the group separators.
+		/// Rows of checkedListBox_ListCmd by their index in the order the constructor adds them.
 		/// </summary>
 		private enum TypeISO14443ACmdList
 		{
-			None_StandardCmd, A_Request, A_WakeUp, A_AntiColl, A_Select, A_Halt, A_RATS, A_PPS, A_Deselect,
-			None_ComboCmd, A_Req_Anti_Select,
-			None_MifareCmd, A_LoadKey, A_Authentication, A_ReadBlock, A_WriteBlock, A_WriteValueBlock, A_WriteSectorTrailerBlock,
-			A_Increment, A_Decrement, A_Restore, A_Transfer,
-			None_MifareComboCmd, A_Req_Anti_LoadKey_Authent, A_Req_Anti_LoadKey_Authent_Read, A_Req_Anti_LoadKey_Authent_Write,
-			A_Increment_Transfer, A_Decrement_Transfer, A_Restore_Transfer,
-			None_MifarePlusCmd, A_Plus_WritePerso, A_Plus_CommitPerso, A_Plus_FirstAuthentication, A_Plus_FollowAuthentication,
-			A_Plus_ReadBlock, A_Plus_WriteBlock, A_Plus_ProximityCheck, A_Plus_VirtualCardSupport, A_Plus_VirtualCardSupportLast,
-			A_Plus_SelectVirtualCard, A_Plus_DeselectVirtualCard,
-			None_SpecialCmd, A_TransparentWithCRC, A_TransparentWithoutCRC,
+			A_Select = 4,
+			A_Transfer = 21
 		}
 
 		internal Form_ISO14443A(ClassLANRELIX_ISO14443A myLANRELIX_ISO14443A)
