@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -37,9 +39,9 @@ namespace CalriTor.Tests
 
         T Get<T>(string name) { return Field<T>(form, name); }
 
-        static void Click(object owner, string handler)
+        static void Click(object owner, string handler, EventArgs e = null)
         {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
         }
 
         void Click(string handler) { Click(form, handler); }
@@ -88,6 +90,46 @@ namespace CalriTor.Tests
                 Assert.Contains("1.0.0", shown[0]);
             }
             finally { form.Close(); }
+        }
+
+        /// <summary>
+        /// The stand-in served by socat on a pty linked as a /dev/ttyUSB port, which a new Form1
+        /// lists under OPEN PORT and opens from there (needs root and ptyfix.so, as the README's
+        /// test command gives).
+        /// </summary>
+        [Fact]
+        public void OpenPortOpensTheListedLineCommandsGoThroughItAndClosePortClearsTheStatusBar()
+        {
+            const string link = "/dev/ttyUSB57";
+            Process socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + link + " \"EXEC:mono " + typeof(Reader).Assembly.Location + "\"") { UseShellExecute = false });
+            Form1 main = null;
+            try
+            {
+                for (int i = 0; i < 100 && !File.Exists(link); i++)
+                    System.Threading.Thread.Sleep(50);
+                main = new Form1();
+                ToolStripItem item = Field<ToolStripMenuItem>(main, "oPENPORTToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(p => p.Text == link);
+                List<string> shown = ClosingDialogs(() => Click(main, "oPENPORTToolStripMenuItem_DropDownItemClicked", new ToolStripItemClickedEventArgs(item)));
+                Assert.True(shown.Count == 0, "Cannot Open Serial Port: run the tests with stubs/ptyfix/ptyfix.so preloaded (README)");
+                Assert.Equal("Open " + link, Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_COMPORT").Text);
+                Assert.Equal("115200", Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_BaudRate").Text);
+
+                Click(main, "button_On_Field_Click");
+                Assert.Equal("0030", Field<TextBox>(main, "textBox_RXCmd").Text);
+                Assert.Equal("01", Field<TextBox>(main, "textBox_RXDataPck").Text);
+                Assert.Contains("Rx00_50> 0030 01", Field<RichTextBox>(main, "richTextBox_CommLog").Text);
+                Assert.Contains("Complete Communicate!", Field<RichTextBox>(main, "richTextBox_CommLog").Text);
+
+                Click(main, "cLOSEPORTToolStripMenuItem_Clicked");
+                Assert.Equal("", Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_COMPORT").Text + Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_BaudRate").Text);
+            }
+            finally
+            {
+                if (main != null) main.Serial1.close();
+                socat.Kill();
+                socat.WaitForExit();
+                File.Delete(link);
+            }
         }
 
         [Fact]
