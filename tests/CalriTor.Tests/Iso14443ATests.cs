@@ -1,6 +1,3 @@
-using System;
-using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using ReaderStandIn;
 using WindowsApplication1;
@@ -19,69 +16,10 @@ namespace CalriTor.Tests
         const string Uid = "5A3C960F";
         const string FF16 = "FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF";
 
-        sealed class Tab
+        sealed class Tab : Tab<ClassLANRELIX_ISO14443A, Form_ISO14443A>
         {
-            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            public readonly Bench Bench = new Bench();
-            public readonly ClassLANRELIX_ISO14443A Lan = new ClassLANRELIX_ISO14443A();
-            public readonly Form_ISO14443A Form;
-            readonly ArrayList cmds;
-            readonly CheckedListBox list;
-
-            public Tab()
-            {
-                Lan.SetPollingCmdFunction(Bench.Commu.PollingCmd);
-                Lan.TextBoxLog = Bench.Log;
-                Lan.ComboBox_RF_Power = new ComboBox();
-                Lan.ComboBox_RF_Power.Items.AddRange(new object[] { "0", "1", "2", "3" });
-                Form = new Form_ISO14443A(Lan);
-                cmds = (ArrayList)Get(Form, "Al_AstCmd");
-                list = (CheckedListBox)Get(Form, "checkedListBox_ListCmd");
-            }
-
-            public Reader.ProximityCard Card { get { return Bench.Reader.Card14443A; } }
-
-            public object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-
-            public int Index(string cmd)
-            {
-                for (int i = 0; i < cmds.Count; i++)
-                    if (((ClassAstCmd)cmds[i]).StringShortCmd == "A_" + cmd)
-                        return i;
-                throw new ArgumentException(cmd);
-            }
-
-            /// <summary>Sets controls: "Textbox_X=text", "ComboBox_X=index", "checkBox_X=1" (radio buttons too).</summary>
-            public object Set(object form, params string[] settings)
-            {
-                foreach (string s in settings)
-                {
-                    string[] kv = s.Split('=');
-                    object c = Get(form, kv[0]);
-                    if (c is ComboBox) ((ComboBox)c).SelectedIndex = int.Parse(kv[1]);
-                    else if (c is CheckBox) ((CheckBox)c).Checked = kv[1] == "1";
-                    else if (c is RadioButton) ((RadioButton)c).Checked = kv[1] == "1";
-                    else ((TextBox)c).Text = kv[1];
-                }
-                return form;
-            }
-
-            public object FormOf(string cmd) { return ((ClassAstCmd)cmds[Index(cmd)]).FormCmd; }
-
-            public string Resp(string cmd) { return ((RichTextBox)Get(FormOf(cmd), "richTextBox_Resp")).Text; }
-
-            public void Click(string handler) { Form.GetType().GetMethod(handler, Any).Invoke(Form, new object[] { null, EventArgs.Empty }); }
-
-            /// <summary>Highlights the command in the tab's list, fills its form and presses Send.</summary>
-            public string Run(string cmd, params string[] settings)
-            {
-                list.SelectedIndex = Index(cmd);
-                Set(FormOf(cmd), settings);
-                Click("button_StartSendSingleCmd_Click");
-                return Resp(cmd);
-            }
-
-            public void Check(params string[] cmd) { foreach (string c in cmd) list.SetItemChecked(Index(c), true); }
+            public Tab() : base(lan => new Form_ISO14443A(lan), "A_") { }
+            public Reader.ProximityCard Card => Bench.Reader.Card14443A;
 
             /// <summary>Selects the card and opens the sector of the block with key A FF..FF.</summary>
             public void Open(string block)
@@ -101,8 +39,8 @@ namespace CalriTor.Tests
         public void ConfigButtonsSetGetAndSetupResetTheSpeed()
         {
             Tab tab = new Tab();
-            ComboBox tx = (ComboBox)tab.Get(tab.Form, "comboBox_SpeedTX_RD"), rx = (ComboBox)tab.Get(tab.Form, "comboBox_SpeedRX_RD");
-            tab.Set(tab.Form, "comboBox_SpeedTX_WR=2", "comboBox_SpeedRX_WR=1");
+            ComboBox tx = Ui.Get<ComboBox>(tab.Form, "comboBox_SpeedTX_RD"), rx = Ui.Get<ComboBox>(tab.Form, "comboBox_SpeedRX_RD");
+            Ui.Set(tab.Form, "comboBox_SpeedTX_WR=2", "comboBox_SpeedRX_WR=1");
             tab.Click("button_Set_ConfigSpeed_Click");
             tab.Click("button_Get_ConfigSpeed_Click");
             Assert.Equal(new[] { 2, 1 }, new[] { tx.SelectedIndex, rx.SelectedIndex });
@@ -168,7 +106,7 @@ namespace CalriTor.Tests
             Tab tab = new Tab();
             tab.Open("07");
             Assert.Equal(OK, tab.Run("WriteSectorTrailerBlock", "Textbox_BlockNum=07", "Textbox_KeyA=A0A1A2A3A4A5", "Textbox_KeyB=B0B1B2B3B4B5"));
-            Assert.Equal("A0A1A2A3A4A5FF078000B0B1B2B3B4B5", ((TextBox)tab.Get(tab.FormOf("WriteSectorTrailerBlock"), "Textbox_SendBlockData")).Text);
+            Assert.Equal("A0A1A2A3A4A5FF078000B0B1B2B3B4B5", Ui.Get<TextBox>(tab.Cmd("WriteSectorTrailerBlock"), "Textbox_SendBlockData").Text);
             Assert.Contains("SectorTrailer Block\r\n  Key A - A0A1A2A3A4A5\r\n  Key B - B0B1B2B3B4B5\r\n", tab.Run("ReadBlock", "Textbox_BlockNum=07"));
             Assert.Equal(Err, tab.Run("Authentication", "Textbox_BlockNum=04"));
             Assert.Equal(Err, tab.Run("ReadBlock", "Textbox_BlockNum=04"));
@@ -241,15 +179,13 @@ namespace CalriTor.Tests
         public void CheckedSequenceRunsInListOrderAndStopsAtTheFirstFailure()
         {
             Tab tab = new Tab();
-            tab.Check("Req_Anti_Select", "Authentication", "ReadBlock");
-            tab.Click("button_StartSendMultiCmd_Click");
+            tab.RunChecked("Req_Anti_Select", "Authentication", "ReadBlock");
             Assert.StartsWith(OK, tab.Resp("Req_Anti_Select"));
             Assert.Equal(Err, tab.Resp("Authentication"));
             Assert.Equal("", tab.Resp("ReadBlock"));
 
-            tab.Check("LoadKey");
-            tab.Set(tab.FormOf("LoadKey"), "Textbox_Key=FFFFFFFFFFFF");
-            tab.Click("button_StartSendMultiCmd_Click");
+            tab.Fill("LoadKey", "Textbox_Key=FFFFFFFFFFFF");
+            tab.RunChecked("LoadKey");
             Assert.StartsWith(OK + "BlockData> 5A3C960F", tab.Resp("ReadBlock"));
         }
 

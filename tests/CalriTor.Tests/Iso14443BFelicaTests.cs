@@ -1,63 +1,17 @@
 using System;
-using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using WindowsApplication1;
 using Xunit;
+using static CalriTor.Tests.Ui;
 
 namespace CalriTor.Tests
 {
     public class Iso14443BFelicaTests
     {
-        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
-
-        static T Get<T>(object o, string field) { return (T)o.GetType().GetField(field, Any).GetValue(o); }
-        static void Click(Form tab, string handler) { tab.GetType().GetMethod(handler, Any).Invoke(tab, new object[] { null, EventArgs.Empty }); }
-        static string Resp(Form cmd) { return Get<RichTextBox>(cmd, "richTextBox_Resp").Text.Replace("\r\n", "\n"); }
-        static ComboBox PowerBox() { ComboBox box = new ComboBox(); box.Items.AddRange(new object[] { "1", "2", "3", "4" }); return box; }
-
-        /// <summary>The command form that the tab lists under this name.</summary>
-        static Form Cmd(Form tab, string name)
-        {
-            foreach (ClassAstCmd c in Get<ArrayList>(tab, "Al_AstCmd"))
-                if (c.StringShortCmd == name) return c.FormCmd;
-            throw new ArgumentException(name);
-        }
-
-        /// <summary>Checks the named rows only and clicks the tab's sequence button.</summary>
-        static void RunChecked(Form tab, params string[] names)
-        {
-            CheckedListBox list = Get<CheckedListBox>(tab, "checkedListBox_ListCmd");
-            for (int i = 0; i < list.Items.Count; i++)
-                list.SetItemChecked(i, Array.IndexOf(names, list.Items[i]) >= 0);
-            Click(tab, "button_StartSendMultiCmd_Click");
-        }
-
-        /// <summary>Selects the named row and clicks the tab's single-send button.</summary>
-        static string RunSingle(Form tab, string name)
-        {
-            Get<CheckedListBox>(tab, "checkedListBox_ListCmd").SelectedItem = name;
-            Click(tab, "button_StartSendSingleCmd_Click");
-            return Resp(Cmd(tab, name));
-        }
-
-        static Form TabB(Bench bench)
-        {
-            ClassLANRELIX_ISO14443B lan = new ClassLANRELIX_ISO14443B();
-            lan.SetPollingCmdFunction(bench.Commu.PollingCmd);
-            lan.TextBoxLog = bench.Log;
-            lan.ComboBox_RF_Power = PowerBox();
-            return new Form_ISO14443B(lan);
-        }
-
-        static Form TabFelica(Bench bench)
-        {
-            ClassLANRELIX_FELICA lan = new ClassLANRELIX_FELICA();
-            lan.SetPollingCmdFunction(bench.Commu.PollingCmd);
-            lan.TextBoxLog = bench.Log;
-            lan.ComboBox_RF_Power = PowerBox();
-            return new Form_FELICA(lan);
-        }
+        static string Resp(Form cmd) => Ui.Resp(cmd).Replace("\r\n", "\n");
+        static string RunSingle(Form tab, string name) => Run(tab, name).Replace("\r\n", "\n");
+        static Form TabB(Bench bench) => new Form_ISO14443B(bench.Join<ClassLANRELIX_ISO14443B>());
+        static Form TabFelica(Bench bench) => new Form_FELICA(bench.Join<ClassLANRELIX_FELICA>());
 
         [Fact]
         public void Iso14443BCheckedSequenceSelectsDeselectsAndSendsRawFrames()

@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using ReaderStandIn;
 using WindowsApplication1;
@@ -19,79 +17,18 @@ namespace CalriTor.Tests
 
         static string Err(string code) { return "Response> 00 - Resp Err\r\n" + (code == null ? "" : "Err Data> " + code + "\r\n"); }
 
-        sealed class Tab
+        sealed class Tab : Tab<ClassLANRELIX_ISO15693, Form_ISO15693>
         {
-            const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-            public readonly Bench Bench = new Bench();
-            public readonly ClassLANRELIX_ISO15693 Lan = new ClassLANRELIX_ISO15693();
-            public readonly Form_ISO15693 Form;
-            readonly ArrayList cmds;
-            readonly CheckedListBox list;
-
-            public Tab()
-            {
-                Lan.SetPollingCmdFunction(Bench.Commu.PollingCmd);
-                Lan.TextBoxLog = Bench.Log;
-                Lan.ComboBox_RF_Power = new ComboBox();
-                Lan.ComboBox_RF_Power.Items.AddRange(new object[] { "0", "1", "2", "3" });
-                Form = new Form_ISO15693(Lan);
-                cmds = (ArrayList)Get(Form, "Al_AstCmd");
-                list = (CheckedListBox)Get(Form, "checkedListBox_ListCmd");
-            }
-
-            public Reader.VicinityTag Tag { get { return Bench.Reader.Tag15693; } }
-
-            public object Get(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
-
-            public int Index(string cmd)
-            {
-                for (int i = 0; i < cmds.Count; i++)
-                    if (((ClassAstCmd)cmds[i]).StringShortCmd == cmd)
-                        return i;
-                throw new ArgumentException(cmd);
-            }
-
-            /// <summary>Sets controls of a form: "Textbox_X=hex", "ComboBox_X=index", "Checkbox_X=1".</summary>
-            public object Set(object form, params string[] settings)
-            {
-                foreach (string s in settings)
-                {
-                    string[] kv = s.Split('=');
-                    object c = Get(form, kv[0]);
-                    if (c is ComboBox) ((ComboBox)c).SelectedIndex = int.Parse(kv[1]);
-                    else if (c is CheckBox) ((CheckBox)c).Checked = kv[1] == "1";
-                    else ((TextBox)c).Text = kv[1];
-                }
-                return form;
-            }
-
-            public object Fill(string cmd, params string[] settings)
-            {
-                return Set(((ClassAstCmd)cmds[Index(cmd)]).FormCmd, settings);
-            }
-
-            public string Resp(string cmd) { return ((RichTextBox)Get(Fill(cmd), "richTextBox_Resp")).Text; }
-
-            public void Click(string handler) { Form.GetType().GetMethod(handler, Any).Invoke(Form, new object[] { null, EventArgs.Empty }); }
-
-            /// <summary>Highlights the command in the tab's list and presses Send, as a user does.</summary>
-            public string Run(string cmd, params string[] settings)
-            {
-                list.SelectedIndex = Index(cmd);
-                Fill(cmd, settings);
-                Click("button_StartSendSingleCmd_Click");
-                return Resp(cmd);
-            }
-
-            public void Check(params string[] cmd) { foreach (string c in cmd) list.SetItemChecked(Index(c), true); }
+            public Tab() : base(lan => new Form_ISO15693(lan)) { }
+            public Reader.VicinityTag Tag => Bench.Reader.Tag15693;
         }
 
         [Fact]
         public void ConfigButtonsSetGetAndResetTheReaderSpeed()
         {
             Tab tab = new Tab();
-            ComboBox tx = (ComboBox)tab.Get(tab.Form, "comboBox_SpeedTX_RD"), rx = (ComboBox)tab.Get(tab.Form, "comboBox_SpeedRX_RD");
-            tab.Set(tab.Form, "comboBox_SpeedTX_WR=0", "comboBox_SpeedRX_WR=3");
+            ComboBox tx = Ui.Get<ComboBox>(tab.Form, "comboBox_SpeedTX_RD"), rx = Ui.Get<ComboBox>(tab.Form, "comboBox_SpeedRX_RD");
+            Ui.Set(tab.Form, "comboBox_SpeedTX_WR=0", "comboBox_SpeedRX_WR=3");
             tab.Click("button_Set_ConfigSpeed_Click");
             tab.Click("button_Get_ConfigSpeed_Click");
             Assert.Equal(new[] { 0, 3 }, new[] { tx.SelectedIndex, rx.SelectedIndex });
@@ -253,14 +190,12 @@ namespace CalriTor.Tests
         {
             Tab tab = new Tab();
             tab.Fill("WriteAFI", "Textbox_AFI=77");
-            tab.Check("Inventory1Slot", "WriteAFI", "GetSystemInformation");
-            tab.Click("button_StartSendMultiCmd_Click");
+            tab.RunChecked("Inventory1Slot", "WriteAFI", "GetSystemInformation");
             Assert.Contains("AFI> 77\r\n", tab.Resp("GetSystemInformation"));
 
             tab.Fill("ReadSingleBlock", "Textbox_BlockAddr=30");
             tab.Fill("WriteDSFID", "Textbox_DSFID=44");
-            tab.Check("ReadSingleBlock", "WriteDSFID");
-            tab.Click("button_StartSendMultiCmd_Click");
+            tab.RunChecked("ReadSingleBlock", "WriteDSFID");
             Assert.Equal(Err("10"), tab.Resp("ReadSingleBlock"));
             Assert.Equal("", tab.Resp("WriteDSFID"));
         }

@@ -32,19 +32,8 @@ namespace CalriTor.Tests
             log = Get<RichTextBox>("richTextBox_CommLog");
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        T Get<T>(string name) { return Field<T>(form, name); }
-
-        static void Click(object owner, string handler, EventArgs e = null)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, e ?? EventArgs.Empty });
-        }
-
-        void Click(string handler) { Click(form, handler); }
+        T Get<T>(string name) => Ui.Get<T>(form, name);
+        void Click(string handler) => Ui.Click(form, handler);
 
         void Type(string box, string text)
         {
@@ -108,20 +97,20 @@ namespace CalriTor.Tests
                 for (int i = 0; i < 100 && !File.Exists(link); i++)
                     System.Threading.Thread.Sleep(50);
                 main = new Form1();
-                ToolStripItem item = Field<ToolStripMenuItem>(main, "oPENPORTToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(p => p.Text == link);
-                List<string> shown = ClosingDialogs(() => Click(main, "oPENPORTToolStripMenuItem_DropDownItemClicked", new ToolStripItemClickedEventArgs(item)));
+                ToolStripItem item = Ui.Get<ToolStripMenuItem>(main, "oPENPORTToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Single(p => p.Text == link);
+                List<string> shown = ClosingDialogs(() => Ui.Click(main, "oPENPORTToolStripMenuItem_DropDownItemClicked", new ToolStripItemClickedEventArgs(item)));
                 Assert.True(shown.Count == 0, "Cannot Open Serial Port: run the tests with stubs/ptyfix/ptyfix.so preloaded (README)");
-                Assert.Equal("Open " + link, Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_COMPORT").Text);
-                Assert.Equal("115200", Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_BaudRate").Text);
+                Assert.Equal("Open " + link, Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLabel_COMPORT").Text);
+                Assert.Equal("115200", Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLabel_BaudRate").Text);
 
-                Click(main, "button_On_Field_Click");
-                Assert.Equal("0030", Field<TextBox>(main, "textBox_RXCmd").Text);
-                Assert.Equal("01", Field<TextBox>(main, "textBox_RXDataPck").Text);
-                Assert.Contains("Rx00_50> 0030 01", Field<RichTextBox>(main, "richTextBox_CommLog").Text);
-                Assert.Contains("Complete Communicate!", Field<RichTextBox>(main, "richTextBox_CommLog").Text);
+                Ui.Click(main, "button_On_Field_Click");
+                Assert.Equal("0030", Ui.Get<TextBox>(main, "textBox_RXCmd").Text);
+                Assert.Equal("01", Ui.Get<TextBox>(main, "textBox_RXDataPck").Text);
+                Assert.Contains("Rx00_50> 0030 01", Ui.Get<RichTextBox>(main, "richTextBox_CommLog").Text);
+                Assert.Contains("Complete Communicate!", Ui.Get<RichTextBox>(main, "richTextBox_CommLog").Text);
 
-                Click(main, "cLOSEPORTToolStripMenuItem_Clicked");
-                Assert.Equal("", Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_COMPORT").Text + Field<ToolStripStatusLabel>(main, "toolStripStatusLabel_BaudRate").Text);
+                Ui.Click(main, "cLOSEPORTToolStripMenuItem_Clicked");
+                Assert.Equal("", Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLabel_COMPORT").Text + Ui.Get<ToolStripStatusLabel>(main, "toolStripStatusLabel_BaudRate").Text);
             }
             finally
             {
@@ -226,9 +215,9 @@ namespace CalriTor.Tests
             };
             foreach (var row in rows)
             {
-                Field<TextBox>(row.Owner, row.Cmd).Text = row.TxCmd;
-                Field<TextBox>(row.Owner, row.Data).Text = row.TxData;
-                Click(row.Owner, row.Send);
+                Ui.Get<TextBox>(row.Owner, row.Cmd).Text = row.TxCmd;
+                Ui.Get<TextBox>(row.Owner, row.Data).Text = row.TxData;
+                Ui.Click(row.Owner, row.Send);
                 Assert.Equal(row.TxCmd, Get<TextBox>("textBox_RXCmd").Text);
                 Assert.Equal("01", Get<TextBox>("textBox_RXDataPck").Text);
                 Assert.EndsWith("Complete Communicate!\n", log.Text.Replace("\r", ""));
@@ -242,11 +231,11 @@ namespace CalriTor.Tests
         public void ReaderConfTabSetsAndReadsBackTheDeviceId()
         {
             object conf = Get<object>("vForm_ReaderConf");
-            Field<TextBox>(conf, "textBox_SetDevID").Text = "3B";
-            Click(conf, "button_SetDeviceID_Click");
+            Ui.Get<TextBox>(conf, "textBox_SetDevID").Text = "3B";
+            Ui.Click(conf, "button_SetDeviceID_Click");
             Assert.Equal(0x3B, reader.DeviceId);
-            Click(conf, "button_GetDeviceID_Click");
-            Assert.Equal("3B", Field<TextBox>(conf, "textBox_GetDevID").Text);
+            Ui.Click(conf, "button_GetDeviceID_Click");
+            Assert.Equal("3B", Ui.Get<TextBox>(conf, "textBox_GetDevID").Text);
         }
 
         [Fact]
