@@ -326,7 +326,7 @@ namespace WindowsApplication1
         {
             public Int32 cbSize;
             public Guid ClassGuid;
-            public IntPtr DevInst;
+            public Int32 DevInst;
             public IntPtr Reserved;
         }
 
@@ -637,9 +637,9 @@ namespace WindowsApplication1
                 System.IntPtr.Zero,
                 DIGCF_PRESENT);
 
-            // The handle is compared as a 32-bit value against -1; a failed call yields an empty
+            // The handle is compared as a 64-bit value against -1; a failed call yields an empty
             // result and the method returns false.
-            if (hDevInfoSet.ToInt32() != INVALID_HANDLE_VALUE)
+            if (hDevInfoSet.ToInt64() != INVALID_HANDLE_VALUE)
             {
                 int count = 0;
                 SP_DEVINFO_DATA dev_info_data;
@@ -664,7 +664,7 @@ namespace WindowsApplication1
                         ClassComPortDetection.CRErrorCodes cr = 0;
 
                         // 取得 port name
-                        cr = CM_Open_DevNode_Key(dev_info_data.DevInst, KEY_QUERY_VALUE, 0, RegDisposition_OpenExisting, ref hKey, 0);
+                        cr = CM_Open_DevNode_Key(new IntPtr(dev_info_data.DevInst), KEY_QUERY_VALUE, 0, RegDisposition_OpenExisting, ref hKey, 0);
 
                         /// 如果cr有意義
                         if ((int)cr == 0)
@@ -679,6 +679,7 @@ namespace WindowsApplication1
                             // The return code is not checked; on failure the builder stays empty
                             // and the empty name simply fails to match.
                             RegQueryValueEx(hKey, "PortName", 0, ref tp, lszValue, ref lnValue);
+                            RegCloseKey(hKey);
                             portName = lszValue.ToString();
                             
                             if (portName == str_ComPort)
@@ -811,6 +812,9 @@ namespace WindowsApplication1
         private static extern int RegQueryValueEx(
             IntPtr hKey, String valueName, int reserved,
             ref RegPropertyTypes type, StringBuilder data, ref int dataSize);
+
+        [DllImport(@"advapi32.dll", SetLastError = true)]
+        private static extern int RegCloseKey(IntPtr hKey);
 
 
         /// <summary>
