@@ -367,6 +367,10 @@ namespace WindowsApplication1
             //Check BCCOdd.
             //It is the length of the tail of the legal package(Start from "length".)
             ii3 = countPck - iiLocation - 1;
+            if (ii3 < 2)
+            {
+                return 0;
+            }
             //XOR all bytes of the tail.
             for (ii = 0; ii < ii3; ii++)
             {
@@ -616,7 +620,14 @@ namespace WindowsApplication1
             //Check legality of string
             if (System.Text.RegularExpressions.Regex.IsMatch(HexString, @"\A\b[0-9a-fA-F]+\b\Z"))
             {
-                returnUshort = Convert.ToUInt16(HexString, 16);
+                try
+                {
+                    returnUshort = Convert.ToUInt16(HexString, 16);
+                }
+                catch (OverflowException)
+                {
+                    return 0;
+                }
                 return 1;
             }
             else
