@@ -37,6 +37,10 @@ namespace WindowsApplication1
         /// </summary>
         private static ManualResetEvent whLckTransferRx = new ManualResetEvent(true);
         /// <summary>
+        /// Held while taking whLckTransferRx, so its WaitOne and Reset happen as one step.
+        /// </summary>
+        private static readonly object LckTakeTransferRx = new object();
+        /// <summary>
         /// Setting this cancels the 40 ms silence timer that is waiting on it.
         /// </summary>
         private static ManualResetEvent whTimeoutFragmentRx = new ManualResetEvent(false);
@@ -160,7 +164,28 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            SerialPort1.Write(Tx);
+            lock (LckTakeTransferRx)
+            {
+                whLckTransferRx.WaitOne();
+                whLckTransferRx.Reset();
+            }
+            whRcvRx.WaitOne();
+            whRcvRx.Reset();
+            IndexRx = 0;
+            RxCount = 0;
+            EnableRxFlagmentThread = 1;
+            try
+            {
+                SerialPort1.Write(Tx);
+            }
+            catch (Exception)
+            {
+                EnableRxFlagmentThread = 0;
+                whRcvRx.Set();
+                whLckTransferRx.Set();
+                throw;
+            }
+            whLckTransferRx.Set();
 
             int rtn = RunThreadRcvRx();
             if (rtn == 0)
@@ -168,7 +193,14 @@ namespace WindowsApplication1
                 Rx = "";
                 return -1;
             }
-            Rx = System.Text.Encoding.ASCII.GetString(RxPck);
+            lock (LckTakeTransferRx)
+            {
+                whLckTransferRx.WaitOne();
+                whLckTransferRx.Reset();
+            }
+            Rx = System.Text.Encoding.ASCII.GetString(RxPck, 0, RxCount);
+            EnableRxFlagmentThread = 0;
+            whLckTransferRx.Set();
 
             return 1;
         }
@@ -187,8 +219,11 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            whLckTransferRx.WaitOne();
-            whLckTransferRx.Reset();
+            lock (LckTakeTransferRx)
+            {
+                whLckTransferRx.WaitOne();
+                whLckTransferRx.Reset();
+            }
 
             // Arms the end-of-reply event before writing, so an early end signal cannot be lost.
             whRcvRx.WaitOne();
@@ -231,8 +266,11 @@ namespace WindowsApplication1
             }
 
             // Retakes the lock so no late chunk changes RxPck or RxCount during the copy.
-            whLckTransferRx.WaitOne();
-            whLckTransferRx.Reset();
+            lock (LckTakeTransferRx)
+            {
+                whLckTransferRx.WaitOne();
+                whLckTransferRx.Reset();
+            }
 
             if (RxCount == 0)
             {
@@ -357,8 +395,11 @@ namespace WindowsApplication1
         }
         private void Serial_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            whLckTransferRx.WaitOne();
-            whLckTransferRx.Reset();
+            lock (LckTakeTransferRx)
+            {
+                whLckTransferRx.WaitOne();
+                whLckTransferRx.Reset();
+            }
             int LenRcv = 0;
             Console.WriteLine("Serial Rcv Event On");
             LenRcv = SerialPort1.BytesToRead;
