@@ -40,6 +40,7 @@ namespace WindowsApplication1
                 // 23".
                 temp_str = temp[0].ToString().PadLeft(3, ' ') + "." + temp[1].ToString().PadLeft(3, ' ');
                 this.label_FWVersion.Text = temp_str;
+                Array.Copy(temp, this.SaveFW_Version4Bytes, temp.Length);
             }
             else
             {
