@@ -155,9 +155,14 @@ namespace WindowsApplication1 {
 			// error code followed by the remaining bytes.
 			if( RX_Data[0] == 0x01 ) {
                 Byte temp_blocksize;
-				// Block size is read as hex from a two-character box, so its range is 0 to FF. A
-				// non-hex entry throws here, and Run does not catch it.
-				temp_blocksize = System.Convert.ToByte(textBox_BlockSize.Text, 16);
+				// Block size is read as hex from a two-character box, so its range is 0 to FF. An
+				// empty or non-hex entry is reported in the response box and Run returns 0.
+				if (!Byte.TryParse(textBox_BlockSize.Text, System.Globalization.NumberStyles.HexNumber, null, out temp_blocksize))
+				{
+                    richTextBox_Resp.Text = "Response> 01 - Resp OK\r\nBlock Size not correct!\r\n";
+                    richTextBox_Resp.Refresh();
+                    return 0;
+				}
                 SubPck_ReadMultipleBlocks[] ReadMultipleBlocks_Sub_Err;
                 // Room for up to 32 parsed blocks. Only the first validsub_num entries are filled
                 // and shown.
