@@ -36,6 +36,9 @@ namespace CalriTor.Tests
             frame[count - 1] ^= 0x55;
             Assert.Equal(0, commu.CheckTxPck(frame, count));
             Assert.Equal(0, commu.CheckRxPck(ref frame, ref count));
+            byte[] cut = { 0xAA, 0x00 };
+            int countCut = 2;
+            Assert.Equal(0, commu.CheckRxPck(ref cut, ref countCut));
 
             ushort cmd = 0;
             byte[] data = new byte[16];

@@ -67,6 +67,7 @@ namespace CalriTor.Tests
             Assert.EndsWith("order 0\r\nBlock Data> A1B2C3D4\r\n-------------------------------------------\r\norder 1\r\nBlock Data> 01020304\r\n"
                 + "-------------------------------------------\r\norder 2\r\nBlock Data> 05060708\r\n",
                 tab.Run("ReadMultipleBlocks", "ComboBox_OptMode=1", "Textbox_BlockAddr=05", "Textbox_NumOfBlock=02"));
+            Assert.Equal(OK + "Block Size not correct!\r\n", tab.Run("ReadMultipleBlocks", "Textbox_BlockAddr=05", "textBox_BlockSize="));
             Assert.EndsWith("order 0\r\nBlock Security> 00 - Not Lock\r\n-------------------------------------------\r\norder 1\r\nBlock Security> 01 - Lock\r\n",
                 tab.Run("GetMultipleBlockSecurityStatus", "Textbox_BlockAddr=04", "Textbox_NumOfBlock=01"));
             Assert.Equal(Err("10"), tab.Run("ReadSingleBlock", "Textbox_BlockAddr=1C"));
