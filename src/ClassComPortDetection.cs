@@ -119,17 +119,17 @@ namespace WindowsApplication1
 
         // Device information set manipulation related.
         private const string
-            GUID_DEVINTERFACE_ALL = "A5DCBF10-6530-11D2-901F-00C04FB951ED";
+            GUID_DEVINTERFACE_USB_DEVICE = "A5DCBF10-6530-11D2-901F-00C04FB951ED";
 
         /// <summary>
-        /// Hub controllers.
+        /// USB host controllers.
         /// </summary>
-        private const string GUID_DEVINTERFACE_HUBCONTROLLER = "3abf6f2d-71c4-462a-8a92-1e6861e6af27";
+        private const string GUID_DEVINTERFACE_USB_HOST_CONTROLLER = "3abf6f2d-71c4-462a-8a92-1e6861e6af27";
 
         /// <summary>
         /// Serial (COM) ports.
         /// </summary>
-        private const string GUID_DEVINTERFACE_SERIAL = "4d36e978-e325-11ce-bfc1-08002be10318";
+        private const string GUID_DEVCLASS_PORTS = "4d36e978-e325-11ce-bfc1-08002be10318";
 
         /// <summary>
         /// Not read by the shown methods.
@@ -539,14 +539,14 @@ namespace WindowsApplication1
 
         #region Public
         /// <summary>
-        /// 使用者介面射入 WD_PROC 訊息
+        /// 使用者介面射入 WndProc 訊息
         /// </summary>
         /// <param name="mHandle"></param>
         public void RegisterComPortNotification(System.IntPtr mHandle)
         {
             // Registers for device-interface notifications of this class GUID, so WM_DEVICECHANGE
             // with arrival and removal codes reaches the window behind mHandle.
-            Guid gu = new Guid(GUID_DEVINTERFACE_ALL);
+            Guid gu = new Guid(GUID_DEVINTERFACE_USB_DEVICE);
             DEV_BROADCAST_DEVICEINTERFACE di = new DEV_BROADCAST_DEVICEINTERFACE();
             // dbcc_size must equal the marshalled size of the filter, which is why it is measured
             // before the fields are filled.
@@ -628,11 +628,11 @@ namespace WindowsApplication1
             bool Flag = false;
 
             // Ref:   https://msdn.microsoft.com/en-us/library/ms791108.aspx
-            Guid guidDevInterfaceComPort = new Guid(GUID_DEVINTERFACE_SERIAL); // 這是 COM port
+            Guid guidClassPorts = new Guid(GUID_DEVCLASS_PORTS); // 這是 COM port
             // DIGCF_PRESENT limits the set to devices plugged in now, which is what makes a
             // removed port drop out of the enumeration.
             IntPtr hDevInfoSet = SetupDiGetClassDevs(
-                ref guidDevInterfaceComPort,
+                ref guidClassPorts,
                 0,
                 System.IntPtr.Zero,
                 DIGCF_PRESENT);
@@ -643,7 +643,6 @@ namespace WindowsApplication1
             {
                 int count = 0;
                 SP_DEVINFO_DATA dev_info_data;
-                IntPtr driver_key_name = Marshal.AllocHGlobal(BUFFER_SIZE);
 
                 bool next_d_info;
                 // Indices start at 0 and rise by one until SetupDiEnumDeviceInfo returns false,
@@ -667,7 +666,7 @@ namespace WindowsApplication1
                         cr = CM_Open_DevNode_Key(new IntPtr(dev_info_data.DevInst), KEY_QUERY_VALUE, 0, RegDisposition_OpenExisting, ref hKey, 0);
 
                         /// 如果cr有意義
-                        if ((int)cr == 0)
+                        if (cr == CRErrorCodes.CR_SUCCESS)
                         {
                             // Capacity 16 bounds the port name read; lnValue is passed as that
                             // capacity, so a longer stored name does not fill the builder.
@@ -698,8 +697,7 @@ namespace WindowsApplication1
                     count++;
                 }
                 while (next_d_info);
-                // Freed and destroyed after the loop on both the match and no-match paths.
-                Marshal.FreeHGlobal(driver_key_name);
+                // Destroyed after the loop on both the match and no-match paths.
                 SetupDiDestroyDeviceInfoList(hDevInfoSet);
             }
 
