@@ -60,9 +60,6 @@ namespace WindowsApplication1
         public ClassCommu()
         {
 
-            Random ran = new Random();
-             byte[] bytes1 = new byte[1];
-            ran.NextBytes(bytes1);
             // The first frame goes out with sequence number 80. PollingCmd raises it only after a
             // full exchange succeeds.
             saveSeqNum_Tx = 80;
@@ -146,14 +143,12 @@ namespace WindowsApplication1
         /// <param name="countTx">Number of bytes to send.</param>
         /// <param name="bufferRx">The received package.</param>
         /// <param name="countRx">Number of bytes to return.</param>
-        /// <returns>The status of this function. 1: Success 0: Rx pck fail -1:communication layer Fail -2:Tx pck fail -3 :checkRxPck fail</returns>
+        /// <returns>The status of this function. 1: Success 0: transport failed (port closed or write failed) -1: no reply (timeout) -2:Tx pck fail -3 :checkRxPck fail</returns>
         public int Polling(byte[] bufferTx, int countTx, ref byte[] bufferRx, ref int countRx)
         {
-            int rtValue;
             // Both frame checks are turned on, so a malformed outgoing frame returns -2 before
             // anything is sent.
-            rtValue = Polling(bufferTx, countTx, ref bufferRx, ref countRx, 1, 1);
-            return rtValue;
+            return Polling(bufferTx, countTx, ref bufferRx, ref countRx, 1, 1);
 
         }
 
@@ -166,7 +161,7 @@ namespace WindowsApplication1
         /// <param name="countRx">Number of bytes to return.</param>
         /// <param name="checkTxPck">Whether to check pck format when sending.</param>
         /// <param name="checkRxPck">Whether to check pck format when receiving.</param>
-        /// <returns>The status of this function. 1:Success 0:Rx pck fail -1:communication layer Fail -2:Tx pck fail -3:checkRxPck fail</returns>
+        /// <returns>The status of this function. 1:Success 0:transport failed (port closed or write failed) -1:no reply (timeout) -2:Tx pck fail -3:checkRxPck fail</returns>
         public int Polling(byte[] bufferTx, int countTx, ref byte[] bufferRx, ref int countRx,int checkTxPck,int checkRxPck)
         {
             int rtValue;
@@ -239,12 +234,12 @@ namespace WindowsApplication1
             // Both buffers have a fixed size of 256 bytes. A frame has 8 bytes of overhead, so
             // data up to 248 bytes fits.
             byte[] saveTxPck = new byte[256];
-            int saveSaveTxPck = 0;
+            int saveCountTxPck = 0;
             byte[] saveRxPck = new byte[256];
             int saveCountRxPck = 0;
 
             //Encapsulate cmd package to be raw pck
-            rtValue = EncapPck(TxCmd, TxDataPck, countTxData, ref saveTxPck, ref saveSaveTxPck);
+            rtValue = EncapPck(TxCmd, TxDataPck, countTxData, ref saveTxPck, ref saveCountTxPck);
             if (rtValue != 1)
             {
                 return -2;
@@ -253,7 +248,7 @@ namespace WindowsApplication1
             //Log
             if (saveDisplayLogMode == DisplayMode.RawMode)
             {
-                DisplayLog_RawMode(DisplayWay.Tx, saveTxPck, saveSaveTxPck);
+                DisplayLog_RawMode(DisplayWay.Tx, saveTxPck, saveCountTxPck);
             }
             else
             {
@@ -266,7 +261,7 @@ namespace WindowsApplication1
             DisplayManualSend_CmdMode(DisplayWay.Tx, TxCmd, TxDataPck, countTxData);
 
             //Send and receive raw pck
-            rtValue = this.TempRawPolling(saveTxPck, saveSaveTxPck, ref saveRxPck, ref saveCountRxPck);
+            rtValue = this.TempRawPolling(saveTxPck, saveCountTxPck, ref saveRxPck, ref saveCountRxPck);
             // A transport status other than 1 is returned unchanged. The sequence number is not
             // raised in this case.
             if (rtValue != 1)
@@ -331,7 +326,7 @@ namespace WindowsApplication1
             // where Len counts Seq through the end of the data. The frame must run to the very end
             // of the buffer, so nothing may trail the BCC.
             int ii = 0;
-            int ii2 = 0;
+            int foundStart = 0;
             int ii3 = countPck;
             int iiLocation = 0;
             Byte BCCOdd = 0;
@@ -353,13 +348,13 @@ namespace WindowsApplication1
                 // junk before the frame holds an 0xAA, the whole reply fails.
                 if (tempshift[iiLocation] == 0xaa)
                 {
-                    ii2 = 1;
+                    foundStart = 1;
                     break;
                 }
                 iiLocation++;
             }
             //If there is no "AA" in the returned package then return 0:fail
-            if (ii2 == 0)
+            if (foundStart == 0)
             {
                 return 0;
             }
@@ -555,7 +550,7 @@ namespace WindowsApplication1
                 ReturnPck[7 + ii] = InputDataPck[ii];
             }
 
-            //XOR all bytes from length to the end of data.
+            //XOR all bytes from the length bytes through the BCC slot (still 0 here).
             int BCCLength = length + 3;
             for (int ii = 0; ii < BCCLength; ii++)
             {

@@ -111,7 +111,7 @@ namespace WindowsApplication1
         {
             ReturnTxCmd = 0x00E4;
             // The timeout goes out big-endian, high byte first. For example, 1000 ms (0x03E8) is
-            // sent as 0x03 then 0x08... rather 0x03 then 0xE8. The caller's array must hold at
+            // sent as 0x03 then 0xE8. The caller's array must hold at
             // least 2 bytes.
             ReturnTxDataPck[0] = (byte)(TimeoutMillisec >> 8);
             ReturnTxDataPck[1] = (byte)(TimeoutMillisec & 0xFF);
@@ -219,14 +219,14 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// The text is parsed as decimal despite the parameter name. Any value outside 0..65535,
+        /// The text is parsed as decimal. Any value outside 0..65535,
         /// non-numeric text, or null-free bad input returns 0.
         /// </summary>
-        public int ConvertDecStr2Ushort(String HexString, ref ushort returnUshort)
+        public int ConvertDecStr2Ushort(String DecString, ref ushort returnUshort)
         {
             try
             {
-                returnUshort = Convert.ToUInt16(HexString, 10);
+                returnUshort = Convert.ToUInt16(DecString, 10);
             }
             catch (Exception)
             {                
