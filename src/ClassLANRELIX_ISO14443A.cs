@@ -67,15 +67,15 @@ namespace WindowsApplication1
         /// </summary>
         /// <param name="SpeedTXRX">速度換算值
         /// high nibble is the TX Speed
-        /// high nibble 1: TX Speed 106Kbps
-        /// high nibble 2: TX Speed 212Kbps
-        /// high nibble 4: TX Speed 424Kbps
-        /// high nibble 8: TX Speed 848Kbps
+        /// high nibble 0: TX Speed 106Kbps
+        /// high nibble 1: TX Speed 212Kbps
+        /// high nibble 2: TX Speed 424Kbps
+        /// high nibble 3: TX Speed 848Kbps
         /// low nibble is the RX Speed
-        /// low nibble 1: RX Speed 106Kbps
-        /// low nibble 2: RX Speed 212Kbps
-        /// low nibble 4: RX Speed 424Kbps
-        /// low nibble 8: RX Speed 848Kbps</param>
+        /// low nibble 0: RX Speed 106Kbps
+        /// low nibble 1: RX Speed 212Kbps
+        /// low nibble 2: RX Speed 424Kbps
+        /// low nibble 3: RX Speed 848Kbps</param>
         /// <param name="ReturnTxCmd">要傳遞給 SAM Module  command indicator</param>
         /// <param name="ReturnTxDataPck">要傳遞給 SAM Module  資料區</param>
         /// <param name="ReturnCountTxData">要傳遞給 SAM Module 資料 byte 數量</param>
@@ -1002,7 +1002,7 @@ namespace WindowsApplication1
             byte RespAccCondForDataBlock2Mode = (byte)(~AccCondForDataBlock2Mode);
 
             //byte 0 轉換
-            ReturnAccCond4Bytes[0] = 0x00;//RespAccCondForSectorTrailerMode key  //reserved bit0 bit0 bit0
+            ReturnAccCond4Bytes[0] = 0x00;//RespAccCondForSectorTrailerMode key
             // Each byte is built by pushing bits in from the right in trailer, block2, block1,
             // block0 order, so trailer ends up in the highest bit of each nibble. Worked case:
             // trailer mode 1 and all data blocks mode 0 give bytes FF 07 80. Changing the order of
@@ -1010,13 +1010,13 @@ namespace WindowsApplication1
             if ((RespAccCondForSectorTrailerMode & 0x02) != 0)
                 ReturnAccCond4Bytes[0] |= 0x01;
             ReturnAccCond4Bytes[0] <<= 1;
-            if ((RespAccCondForDataBlock2Mode & 0x02) != 0)//RespAccCondForDataBlock2Mode key  //reserved bit0 bit0 bit0
+            if ((RespAccCondForDataBlock2Mode & 0x02) != 0)//RespAccCondForDataBlock2Mode key
                 ReturnAccCond4Bytes[0] |= 0x01;
             ReturnAccCond4Bytes[0] <<= 1;
-            if ((RespAccCondForDataBlock1Mode & 0x02) != 0)//RespAccCondForDataBlock1Mode key  //reserved bit0 bit0 bit0
+            if ((RespAccCondForDataBlock1Mode & 0x02) != 0)//RespAccCondForDataBlock1Mode key
                 ReturnAccCond4Bytes[0] |= 0x01;
             ReturnAccCond4Bytes[0] <<= 1;
-            if ((RespAccCondForDataBlock0Mode & 0x02) != 0)//RespAccCondForDataBlock0Mode key  //reserved bit0 bit0 bit0
+            if ((RespAccCondForDataBlock0Mode & 0x02) != 0)//RespAccCondForDataBlock0Mode key
                 ReturnAccCond4Bytes[0] |= 0x01;
             ReturnAccCond4Bytes[0] <<= 1;
 
@@ -1038,58 +1038,58 @@ namespace WindowsApplication1
             ReturnAccCond4Bytes[1] = 0x00;
             // The high nibble of byte 1 holds the plain bit 0x04 and the low nibble the inverted
             // bit 0x01.
-            if ((AccCondForSectorTrailerMode & 0x04) != 0)//AccCondForSectorTrailerMode key  //reserved bit1 bit1 bit1
+            if ((AccCondForSectorTrailerMode & 0x04) != 0)//AccCondForSectorTrailerMode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
-            if ((AccCondForDataBlock2Mode & 0x04) != 0)//AccCondForDataBlock2Mode key  //reserved bit1 bit1 bit1
+            if ((AccCondForDataBlock2Mode & 0x04) != 0)//AccCondForDataBlock2Mode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
-            if ((AccCondForDataBlock1Mode & 0x04) != 0)//AccCondForDataBlock1Mode key  //reserved bit1 bit1 bit1
+            if ((AccCondForDataBlock1Mode & 0x04) != 0)//AccCondForDataBlock1Mode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
-            if ((AccCondForDataBlock0Mode & 0x04) != 0)//AccCondForDataBlock0Mode key  //reserved bit1 bit1 bit1
+            if ((AccCondForDataBlock0Mode & 0x04) != 0)//AccCondForDataBlock0Mode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
 
-            if ((RespAccCondForSectorTrailerMode & 0x01) != 0)//RespAccCondForSectorTrailerMode key  //reserved bit1 bit1 bit1
+            if ((RespAccCondForSectorTrailerMode & 0x01) != 0)//RespAccCondForSectorTrailerMode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
-            if ((RespAccCondForDataBlock2Mode & 0x01) != 0)//RespAccCondForDataBlock2Mode key  //reserved bit1 bit1 bit1
+            if ((RespAccCondForDataBlock2Mode & 0x01) != 0)//RespAccCondForDataBlock2Mode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
-            if ((RespAccCondForDataBlock1Mode & 0x01) != 0)//RespAccCondForDataBlock1Mode key  //reserved bit1 bit1 bit1
+            if ((RespAccCondForDataBlock1Mode & 0x01) != 0)//RespAccCondForDataBlock1Mode key
                 ReturnAccCond4Bytes[1] |= 0x01;
             ReturnAccCond4Bytes[1] <<= 1;
-            if ((RespAccCondForDataBlock0Mode & 0x01) != 0)//RespAccCondForDataBlock0Mode key  //reserved bit1 bit1 bit1
+            if ((RespAccCondForDataBlock0Mode & 0x01) != 0)//RespAccCondForDataBlock0Mode key
                 ReturnAccCond4Bytes[1] |= 0x01;
 
             //byte 2 轉換
             ReturnAccCond4Bytes[2] = 0x00;
             // The high nibble of byte 2 holds the plain bit 0x01 and the low nibble the plain bit
             // 0x02.
-            if ((AccCondForSectorTrailerMode & 0x01) != 0)//AccCondForSectorTrailerMode key  //reserved bit1 bit1 bit1
+            if ((AccCondForSectorTrailerMode & 0x01) != 0)//AccCondForSectorTrailerMode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
-            if ((AccCondForDataBlock2Mode & 0x01) != 0)//AccCondForDataBlock2Mode key  //reserved bit1 bit1 bit1
+            if ((AccCondForDataBlock2Mode & 0x01) != 0)//AccCondForDataBlock2Mode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
-            if ((AccCondForDataBlock1Mode & 0x01) != 0)//AccCondForDataBlock1Mode key  //reserved bit1 bit1 bit1
+            if ((AccCondForDataBlock1Mode & 0x01) != 0)//AccCondForDataBlock1Mode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
-            if ((AccCondForDataBlock0Mode & 0x01) != 0)//AccCondForDataBlock0Mode key  //reserved bit1 bit1 bit1
+            if ((AccCondForDataBlock0Mode & 0x01) != 0)//AccCondForDataBlock0Mode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
 
-            if ((AccCondForSectorTrailerMode & 0x02) != 0)//AccCondForSectorTrailerMode key  //reserved bit2 bit2 bit2
+            if ((AccCondForSectorTrailerMode & 0x02) != 0)//AccCondForSectorTrailerMode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
-            if ((AccCondForDataBlock2Mode & 0x02) != 0)//AccCondForDataBlock2Mode key  //reserved bit2 bit2 bit2
+            if ((AccCondForDataBlock2Mode & 0x02) != 0)//AccCondForDataBlock2Mode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
-            if ((AccCondForDataBlock1Mode & 0x02) != 0)//AccCondForDataBlock1Mode key  //reserved bit2 bit2 bit2
+            if ((AccCondForDataBlock1Mode & 0x02) != 0)//AccCondForDataBlock1Mode key
                 ReturnAccCond4Bytes[2] |= 0x01;
             ReturnAccCond4Bytes[2] <<= 1;
-            if ((AccCondForDataBlock0Mode & 0x02) != 0)//AccCondForDataBlock0Mode key  //reserved bit2 bit2 bit2
+            if ((AccCondForDataBlock0Mode & 0x02) != 0)//AccCondForDataBlock0Mode key
                 ReturnAccCond4Bytes[2] |= 0x01;
 
             //byte 3給User來判斷,一般都Default FFh
@@ -1536,17 +1536,17 @@ namespace WindowsApplication1
         /// <summary>
         /// 輔助副程式:代換HexString值成為byte array 值
         /// </summary>
-        /// <param name="HexString">傳入字串限定0-9a-f值使用,不限定需要是2X數量大小</param>
+        /// <param name="HexString">傳入字串限定0-9a-f值使用,長度必須是2的倍數</param>
         /// <param name="returnByte">傳入字串最後進行研判後回傳的byte array</param>
         /// <param name="countArray">參考此API後方輸出變數質</param>
-        /// <returns>==1 OK,==0錯誤</returns>
+        /// <returns>==1 OK,==0非16進位字元,==-1長度非2的倍數</returns>
         public int ConvertHexStr2ByteArray(string HexString, ref byte[] returnByte, ref int countArray)
         {
             // Returns -1 for odd length, 1 on success (including an empty string with countArray
             // 0), and 0 for non-hex text. For example, "0A1F" gives 0x0A, 0x1F with countArray 2.
             // returnByte must hold at least Length / 2 bytes.
             int i, j;
-            string TempStringForPrint;
+            string hexPair;
             if ((HexString.Length % 2) == 1)//要判斷是否為2的倍數
                 return -1;
             // The anchored pattern rejects any space or non-hex character anywhere. An empty
@@ -1556,9 +1556,9 @@ namespace WindowsApplication1
                 j = HexString.Length;
                 for (i = 0; i < j; i = i + 2)
                 {
-                    TempStringForPrint = HexString.Substring(i, 2);
-                    if (TempStringForPrint != "")
-                        returnByte[(i / 2)] = Convert.ToByte(TempStringForPrint, 16);
+                    hexPair = HexString.Substring(i, 2);
+                    if (hexPair != "")
+                        returnByte[(i / 2)] = Convert.ToByte(hexPair, 16);
                 }
                 countArray = j / 2;
                 return 1;//轉換成功
@@ -1644,7 +1644,7 @@ namespace WindowsApplication1
         public int TYPECONFIG_GetSpeed_CONVRX_OK(byte[] RxDataPck, int CountRxData, ref byte ReturnSpeedTXRX)
         {
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Status byte 0x01 must come first; then exactly one speed byte must follow, for a
@@ -1676,7 +1676,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte plus 2 ATQA bytes, 3 in total. ReturnATQA2Bytes must hold 2
@@ -1709,7 +1709,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Same check as the Request reply: the status byte plus 2 ATQA bytes.
@@ -1741,7 +1741,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte plus the 4 UID bytes of one cascade level, 5 in total.
@@ -1771,7 +1771,7 @@ namespace WindowsApplication1
         public int TYPESTD_A_Select_CONVRX_OK(byte[] RxDataPck, int CountRxData, ref byte ReturnSAK)
         {
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte plus one SAK byte. ASTFUNC_CONV_SAK interprets the SAK.
@@ -1801,7 +1801,7 @@ namespace WindowsApplication1
             int i;
             int j = 0;
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // No fixed length is required. The historical byte count is what remains after status,
@@ -1871,7 +1871,7 @@ namespace WindowsApplication1
         public int TYPESTD_A_PPS_CONVRX_OK(byte[] RxDataPck, int CountRxData, ref byte ReturnPPSS)
         {
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte plus the echoed PPSS, 2 in total. Comparing it with the sent
@@ -1904,7 +1904,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte plus 16 block bytes, 17 in total.
@@ -1939,7 +1939,7 @@ namespace WindowsApplication1
         {
             int i = 0;
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Accepted lengths are 7, 10 and 13: status, cascade level and SAK, then a 4-, 7- or
@@ -1983,7 +1983,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte plus a 4-byte UID only, so cards answering with a longer UID
@@ -2018,7 +2018,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // Expects the status byte, 4 UID bytes at 1 to 4, then the 16 block bytes at 5 to 20,
@@ -2056,7 +2056,7 @@ namespace WindowsApplication1
             int i = 0;
 
             //判斷傳回值是否正確
-            if (RxDataPck[0] != 0x01)//判斷是否傳輸正確
+            if (RxDataPck[0] != CMD_ACK)//判斷是否傳輸正確
                 return 0;
 
             // The write combo reply carries only the status byte and the 4-byte UID.

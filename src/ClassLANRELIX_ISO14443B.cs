@@ -181,10 +181,10 @@ namespace WindowsApplication1
       ref Int32 ReturnCountTxData)
         {
 
-            // This command code matches the transparent-with-CRC exchange; the two data bytes are
-            // sent as the frame that follows the timeout byte.
+            // This command code matches the transparent-with-CRC exchange; byte 0 is the timeout
+            // byte and 0xC2 is the one-byte frame that follows it.
             ReturnTxCmd = 0xBC0;
-            ReturnTxDataPck[0] = 0x00;
+            ReturnTxDataPck[0] = (Byte)TimeOutMode.UsePreviousTimeout;
             ReturnTxDataPck[1] = 0xC2;
 
             ReturnCountTxData = 2;
@@ -313,7 +313,7 @@ namespace WindowsApplication1
 
             ReturnParam2 = (Byte)(ReturnParam2 | (Byte)SpdTX);
             // The shift by 2 and then 4 leaves TX rate in bits 7-6, RX rate in bits 5-4 and frame
-            // size in bits 3-0. Example: 424/212 with 64 bytes gives (2<<6)|(1<<4)|5 = 0xB5.
+            // size in bits 3-0. Example: 424/212 with 64 bytes gives (2<<6)|(1<<4)|5 = 0x95.
             ReturnParam2 = (Byte)(ReturnParam2 << 2);
 
             // Configure reception bit rate.
