@@ -1038,18 +1038,18 @@ namespace WindowsApplication1
             _wheelVPos += e.Delta;
             while (_wheelVPos >= WHEEL_DELTA)
             {
-                panel1_ISO15693_ScrollHorizontal(3);
+                panel1_ISO15693_ScrollVertical(3);
                 _wheelVPos -= WHEEL_DELTA;
             }
             while (_wheelVPos <= -120)
             {
-                panel1_ISO15693_ScrollHorizontal(-3);
+                panel1_ISO15693_ScrollVertical(-3);
                 _wheelVPos += WHEEL_DELTA;
             }
             this.Refresh();
         }
 
-        private void panel1_ISO15693_ScrollHorizontal(int amount)
+        private void panel1_ISO15693_ScrollVertical(int amount)
         {
             panel_ISO15693.VerticalScroll.Value = Math.Max(panel_ISO15693.VerticalScroll.Minimum, Math.Min(panel_ISO15693.VerticalScroll.Maximum - panel_ISO15693.Height, panel_ISO15693.VerticalScroll.Value + amount));
         }
@@ -1149,7 +1149,7 @@ namespace WindowsApplication1
                 string strTextTemp;
 
                 UInt16 Cmd_Temp = 0x0000;
-                UInt16 RxLength_Temp = 0x00;
+                UInt16 RxCmd_Temp = 0x00;
                 Byte[] TxPCK_Temp;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
@@ -1173,7 +1173,7 @@ namespace WindowsApplication1
                 if (resStatus == 0) { MessageBox.Show("Tx Data must be Hex Number!", "Warning!"); return; }
                 if (resStatus == -1) { MessageBox.Show("Tx Data must have even digit!", "Warning!"); return; }
 
-                resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: richTextBox_CommLog.Text += "Complete Communicate!\r\n"; break;
@@ -1319,7 +1319,7 @@ namespace WindowsApplication1
                 string strTextTemp;
 
                 UInt16 Cmd_Temp = 0x0000;
-                UInt16 RxLength_Temp = 0x00;
+                UInt16 RxCmd_Temp = 0x00;
                 Byte[] TxPCK_Temp;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
@@ -1343,7 +1343,7 @@ namespace WindowsApplication1
                 if (resStatus == 0) { MessageBox.Show("Tx Data must be Hex Number!", "Warning!"); return; }
                 if (resStatus == -1) { MessageBox.Show("Tx Data must have even digit!", "Warning!"); return; }
 
-                resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: richTextBox_CommLog.Text += "Complete Communicate!\r\n"; break;
@@ -1369,7 +1369,7 @@ namespace WindowsApplication1
                 string strTextTemp;
 
                 UInt16 Cmd_Temp = 0x0000;
-                UInt16 RxLength_Temp = 0x00;
+                UInt16 RxCmd_Temp = 0x00;
                 Byte[] TxPCK_Temp;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
@@ -1393,7 +1393,7 @@ namespace WindowsApplication1
                 if (resStatus == 0) { MessageBox.Show("Tx Data must be Hex Number!", "Warning!"); return; }
                 if (resStatus == -1) { MessageBox.Show("Tx Data must have even digit!", "Warning!"); return; }
 
-                resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: richTextBox_CommLog.Text += "Complete Communicate!\r\n"; break;
@@ -1412,26 +1412,26 @@ namespace WindowsApplication1
 
         private void gETFWVERSIONToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            Byte[] FW_Version4Byte;
-            FW_Version4Byte = new Byte[2];
+            Byte[] FW_Version2Byte;
+            FW_Version2Byte = new Byte[2];
 
-            Form_FWVersion From_FWVersion1 = new Form_FWVersion(ref FW_Version4Byte);
+            Form_FWVersion From_FWVersion1 = new Form_FWVersion(ref FW_Version2Byte);
             From_FWVersion1.SetRun_GetFW_VersionFunction(new Form_FWVersion.Run_GetFW_Version(Run_GetFW_Version));
             From_FWVersion1.ShowDialog();
         }
 
-        public int Run_GetFW_Version(ref Byte[] FW_Version4Bytes)
+        public int Run_GetFW_Version(ref Byte[] FW_Version2Bytes)
         {
             UInt16 Cmd_Temp = 0x0000;
             Byte[] TxPCK_Temp = new Byte[256];
-            UInt16 RxLength_Temp = 0x0000;
+            UInt16 RxCmd_Temp = 0x0000;
             Byte[] RxPCK_Temp = new Byte[256];
             int count = 0;
             int RxCount = 0;
 
             LANRELIX_Device_Fn.GetFirmwareVersion_CONVTX(ref Cmd_Temp, ref TxPCK_Temp, ref count);
 
-            int resStatus = LANRELIX_Device_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+            int resStatus = LANRELIX_Device_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
             switch (resStatus)
             {
                 case 1:
@@ -1453,7 +1453,7 @@ namespace WindowsApplication1
 
             if (RxPCK_Temp[0] == 0x01)
             {
-                if (LANRELIX_Device_Fn.GetFirmwareVersion_CONVRX(RxPCK_Temp, RxCount, ref FW_Version4Bytes) == 1) resStatus = 1;
+                if (LANRELIX_Device_Fn.GetFirmwareVersion_CONVRX(RxPCK_Temp, RxCount, ref FW_Version2Bytes) == 1) resStatus = 1;
                 else resStatus = 0;
             }
             else resStatus = 0;
@@ -1470,14 +1470,14 @@ namespace WindowsApplication1
             {
                 UInt16 Cmd_Temp = 0x0000;
                 Byte[] TxPCK_Temp = new Byte[256];
-                UInt16 RxLength_Temp = 0x0000;
+                UInt16 RxCmd_Temp = 0x0000;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
                 int RxCount = 0;
 
                 ASIC_Fn.TYPEASIC_Reset_CONVTX(ref Cmd_Temp, ref TxPCK_Temp, ref count);
 
-                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: ASIC_Fn.TextBoxLog.Text += "Complete Communicate!\r\n"; break;
@@ -1503,14 +1503,14 @@ namespace WindowsApplication1
             {
                 UInt16 Cmd_Temp = 0x0000;
                 Byte[] TxPCK_Temp = new Byte[256];
-                UInt16 RxLength_Temp = 0x0000;
+                UInt16 RxCmd_Temp = 0x0000;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
                 int RxCount = 0;
 
                 ASIC_Fn.TYPEASIC_ON_Field_CONVTX(ref Cmd_Temp, ref TxPCK_Temp, ref count);
 
-                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: ASIC_Fn.TextBoxLog.Text += "Complete Communicate!\r\n"; break;
@@ -1534,14 +1534,14 @@ namespace WindowsApplication1
             {
                 UInt16 Cmd_Temp = 0x0000;
                 Byte[] TxPCK_Temp = new Byte[256];
-                UInt16 RxLength_Temp = 0x0000;
+                UInt16 RxCmd_Temp = 0x0000;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
                 int RxCount = 0;
 
                 ASIC_Fn.TYPEASIC_OFF_Field_CONVTX(ref Cmd_Temp, ref TxPCK_Temp, ref count);
 
-                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: ASIC_Fn.TextBoxLog.Text += "Complete Communicate!\r\n"; break;
@@ -1580,14 +1580,14 @@ namespace WindowsApplication1
             {
                 UInt16 Cmd_Temp = 0x0000;
                 Byte[] TxPCK_Temp = new Byte[256];
-                UInt16 RxLength_Temp = 0x0000;
+                UInt16 RxCmd_Temp = 0x0000;
                 Byte[] RxPCK_Temp = new Byte[256];
                 int count = 0;
                 int RxCount = 0;
 
                 ASIC_Fn.TYPEASIC_RF_Power_Level_CONVTX((ClassASIC_Fn.RFPower)comboBox_RF_Power_Level.SelectedIndex, ref Cmd_Temp, ref TxPCK_Temp, ref count);
 
-                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+                int resStatus = ASIC_Fn.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
                 switch (resStatus)
                 {
                     case 1: ASIC_Fn.TextBoxLog.Text += "Complete Communicate!\r\n"; break;

@@ -36,7 +36,7 @@ namespace WindowsApplication1
             string strTextTemp;
 
             UInt16 Cmd_Temp = 0x0000;
-            UInt16 RxLength_Temp = 0x00;
+            UInt16 RxCmd_Temp = 0x00;
             Byte[] TxPCK_Temp;
             Byte[] RxPCK_Temp = new Byte[256];
             int count = 0;
@@ -60,7 +60,7 @@ namespace WindowsApplication1
             if (resStatus == 0) { MessageBox.Show("Tx Data must be Hex Number!", "Warning!"); return; }
             if (resStatus == -1) { MessageBox.Show("Tx Data must have even digit!", "Warning!"); return; }
 
-            resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxLength_Temp, ref RxPCK_Temp, ref RxCount);
+            resStatus = Commu1.PollingCmd(Cmd_Temp, TxPCK_Temp, count, ref RxCmd_Temp, ref RxPCK_Temp, ref RxCount);
             switch (resStatus)
             {
                 case 1: richTextBox_CommLog.Text += "Complete Communicate!\r\n"; break;

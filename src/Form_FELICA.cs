@@ -466,7 +466,6 @@ namespace WindowsApplication1
 					// Run is found by name and called with no arguments, so it must take no
 					// parameters and return an int, or the cast below throws.
 					MethodInfo MMethodInfoRun = MTypeModForm.GetMethod("Run");
-					ParameterInfo[] MParameterInfo = MMethodInfoRun.GetParameters();
 					object myRunObj = ((ClassAstCmd)Al_AstCmd[i]).FormCmd;
 					reV = (int)MMethodInfoRun.Invoke(myRunObj, null);
 					// A result of 1 counts as success. Any other value stops the run, and the
@@ -486,23 +485,22 @@ namespace WindowsApplication1
 			Type MTypeModForm = ((ClassAstCmd)Al_AstCmd[k]).FormCmd.GetType();
 			// Runs the selected row whether or not it is checked.
 			MethodInfo MMethodInfoRun = MTypeModForm.GetMethod("Run");
-			ParameterInfo[] MParameterInfo = MMethodInfoRun.GetParameters();
 			object myRunObj = ((ClassAstCmd)Al_AstCmd[k]).FormCmd;
 			int reV = (int)MMethodInfoRun.Invoke(myRunObj, null);
 		}
 
         private void button_Setup_Click(object sender, EventArgs e)
         {
-			UInt16 cmdLen = 0;
+			UInt16 txCmd = 0;
 			byte[] cmd = new byte[256];
-			int Reval = 0;
-			UInt16 RspLen = 0;
+			int txDataLen = 0;
+			UInt16 rspCmd = 0;
 			byte[] Rsp = new byte[256];
 			int RspDataLen = 0;
 			int comret = 0;
-			LANRELIX_FELICA.TYPECONFIG_Setup_CONVTX(ref cmdLen, ref cmd, ref Reval);
+			LANRELIX_FELICA.TYPECONFIG_Setup_CONVTX(ref txCmd, ref cmd, ref txDataLen);
 
-			comret = LANRELIX_FELICA.PollingCmd(cmdLen, cmd, Reval, ref RspLen, ref Rsp, ref RspDataLen);
+			comret = LANRELIX_FELICA.PollingCmd(txCmd, cmd, txDataLen, ref rspCmd, ref Rsp, ref RspDataLen);
 			// Return codes not listed here add nothing to the log.
 			switch (comret)
 			{
@@ -536,10 +534,10 @@ namespace WindowsApplication1
 
         private void button_Set_ConfigSpeed_Click(object sender, EventArgs e)
         {
-			UInt16 cmdLen = 0;
+			UInt16 txCmd = 0;
 			byte[] cmd = new byte[256];
-			int Reval = 0;
-			UInt16 RspLen = 0;
+			int txDataLen = 0;
+			UInt16 rspCmd = 0;
 			byte[] Rsp = new byte[256];
 			int RspDataLen = 0;
 			int comret = 0;
@@ -549,8 +547,8 @@ namespace WindowsApplication1
 			LANRELIX_FELICA.ASTFUNC_CONV_SpeedTXRX((ClassLANRELIX_FELICA.SpeedTx)comboBox_SpeedTX_WR.SelectedIndex,
 															 (ClassLANRELIX_FELICA.SpeedRx)comboBox_SpeedRX_WR.SelectedIndex,
 															 ref nSpeedTXRX);
-			LANRELIX_FELICA.TYPECONFIG_SetSpeed_CONVTX(nSpeedTXRX, ref cmdLen, ref cmd, ref Reval);
-			comret = LANRELIX_FELICA.PollingCmd(cmdLen, cmd, Reval, ref RspLen, ref Rsp, ref RspDataLen);
+			LANRELIX_FELICA.TYPECONFIG_SetSpeed_CONVTX(nSpeedTXRX, ref txCmd, ref cmd, ref txDataLen);
+			comret = LANRELIX_FELICA.PollingCmd(txCmd, cmd, txDataLen, ref rspCmd, ref Rsp, ref RspDataLen);
 			switch (comret)
 			{
 				case (int)ENUM_FUN_Return.RetCom_Success:
@@ -578,15 +576,15 @@ namespace WindowsApplication1
 
         private void button_Get_ConfigSpeed_Click(object sender, EventArgs e)
         {
-			UInt16 cmdLen = 0;
+			UInt16 txCmd = 0;
 			byte[] cmd = new byte[256];
-			int Reval = 0;
-			UInt16 RspLen = 0;
+			int txDataLen = 0;
+			UInt16 rspCmd = 0;
 			byte[] Rsp = new byte[256];
 			int RspDataLen = 0;
 			int comret = 0;
-			LANRELIX_FELICA.TYPECONFIG_GetSpeed_CONVTX(ref cmdLen, ref cmd, ref Reval);
-			comret = LANRELIX_FELICA.PollingCmd(cmdLen, cmd, Reval, ref RspLen, ref Rsp, ref RspDataLen);
+			LANRELIX_FELICA.TYPECONFIG_GetSpeed_CONVTX(ref txCmd, ref cmd, ref txDataLen);
+			comret = LANRELIX_FELICA.PollingCmd(txCmd, cmd, txDataLen, ref rspCmd, ref Rsp, ref RspDataLen);
 			switch (comret)
 			{
 				case (int)ENUM_FUN_Return.RetCom_Success:

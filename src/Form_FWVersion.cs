@@ -8,15 +8,15 @@ namespace WindowsApplication1
         /// <summary>
         /// The target returns 1 on success and fills the buffer with the version bytes.
         /// </summary>
-        public delegate int Run_GetFW_Version(ref byte[] FW_Version4Bytes);	//function pointer definition
+        public delegate int Run_GetFW_Version(ref byte[] FW_Version2Bytes);	//function pointer definition
 
         private Run_GetFW_Version TempRun_GetFW_Version = null;
-        private byte[] SaveFW_Version4Bytes;
+        private byte[] SaveFW_Version2Bytes;
 
-        public Form_FWVersion(ref byte[] FW_Version4Bytes)
+        public Form_FWVersion(ref byte[] FW_Version2Bytes)
         {
             InitializeComponent();
-            this.SaveFW_Version4Bytes = FW_Version4Bytes;
+            this.SaveFW_Version2Bytes = FW_Version2Bytes;
 
         }
         public void SetRun_GetFW_VersionFunction(Run_GetFW_Version myRun_GetFW_Version)	//function pointer
@@ -40,7 +40,7 @@ namespace WindowsApplication1
                 // 23".
                 temp_str = temp[0].ToString().PadLeft(3, ' ') + "." + temp[1].ToString().PadLeft(3, ' ');
                 this.label_FWVersion.Text = temp_str;
-                Array.Copy(temp, this.SaveFW_Version4Bytes, temp.Length);
+                Array.Copy(temp, this.SaveFW_Version2Bytes, temp.Length);
             }
             else
             {

@@ -125,7 +125,6 @@ namespace WindowsApplication1
 
                     Type t = ((ClassAstCmd)Al_AstCmd[curCheckedIndex]).FormCmd.GetType();
                     System.Reflection.MethodInfo m = t.GetMethod("Run");
-                    System.Reflection.ParameterInfo[] p = m.GetParameters();
 
                     //叫用上面設計的Run方法
                     valueReturnRun = (int)(m.Invoke(((ClassAstCmd)Al_AstCmd[curCheckedIndex]).FormCmd, null));
@@ -141,7 +140,6 @@ namespace WindowsApplication1
 
             Type t = ((ClassAstCmd)Al_AstCmd[curCheckedIndex]).FormCmd.GetType();
             System.Reflection.MethodInfo m = t.GetMethod("Run");
-            System.Reflection.ParameterInfo[] p = m.GetParameters();
 
             //叫用上面設計的Run方法
             int resultReturn = (int)(m.Invoke(((ClassAstCmd)Al_AstCmd[curCheckedIndex]).FormCmd, null));
@@ -154,17 +152,17 @@ namespace WindowsApplication1
         /// </summary>
         private void button_Setup_Click(object sender, EventArgs e)
         {
-            UInt16 TXCmdLength = 0;
+            UInt16 TXCmd = 0;
             Byte[] TXCmdBuffer = new Byte[256];
-            Int32 TXCmdOffset = 0;
-            UInt16 RXDataLength = 0;
+            Int32 TXCount = 0;
+            UInt16 RXCmd = 0;
             Byte[] RXDataBuffer = new Byte[256];
-            Int32 RXDataOffset = 0;
+            Int32 RXCount = 0;
 
             Int32 result_func = 0;
 
-            LANRELIX_ISO14443B.TYPECONFIG_Setup_CONVTX(ref TXCmdLength, ref TXCmdBuffer, ref TXCmdOffset);
-            result_func = LANRELIX_ISO14443B.PollingCmd(TXCmdLength, TXCmdBuffer, TXCmdOffset, ref RXDataLength, ref RXDataBuffer, ref RXDataOffset);
+            LANRELIX_ISO14443B.TYPECONFIG_Setup_CONVTX(ref TXCmd, ref TXCmdBuffer, ref TXCount);
+            result_func = LANRELIX_ISO14443B.PollingCmd(TXCmd, TXCmdBuffer, TXCount, ref RXCmd, ref RXDataBuffer, ref RXCount);
 
             switch (result_func)
             {
@@ -198,12 +196,12 @@ namespace WindowsApplication1
 
         private void button_Set_ConfigSpeed_Click(object sender, EventArgs e)
         {
-            UInt16 TXCmdLength = 0;
+            UInt16 TXCmd = 0;
             Byte[] TXCmdBuffer = new Byte[256];
-            Int32 TXCmdOffset = 0;
-            UInt16 RXDataLength = 0;
+            Int32 TXCount = 0;
+            UInt16 RXCmd = 0;
             Byte[] RXDataBuffer = new Byte[256];
-            Int32 RXDataOffset = 0;
+            Int32 RXCount = 0;
 
             Int32 result_func = 0;
 
@@ -217,8 +215,8 @@ namespace WindowsApplication1
                 (ClassLANRELIX_ISO14443B.SpeedRx)comboBox_SpeedRX_WR.SelectedIndex,
                 ref TXRXSpeed);
 
-            LANRELIX_ISO14443B.TYPECONFIG_SetSpeed_CONVTX(TXRXSpeed, ref TXCmdLength, ref TXCmdBuffer, ref TXCmdOffset);
-            result_func = LANRELIX_ISO14443B.PollingCmd(TXCmdLength, TXCmdBuffer, TXCmdOffset, ref RXDataLength, ref RXDataBuffer, ref RXDataOffset);
+            LANRELIX_ISO14443B.TYPECONFIG_SetSpeed_CONVTX(TXRXSpeed, ref TXCmd, ref TXCmdBuffer, ref TXCount);
+            result_func = LANRELIX_ISO14443B.PollingCmd(TXCmd, TXCmdBuffer, TXCount, ref RXCmd, ref RXDataBuffer, ref RXCount);
 
             switch (result_func)
             {
@@ -247,17 +245,17 @@ namespace WindowsApplication1
 
         private void button_Get_ConfigSpeed_Click(object sender, EventArgs e)
         {
-            UInt16 TXCmdLength = 0;
+            UInt16 TXCmd = 0;
             Byte[] TXCmdBuffer = new Byte[256];
-            Int32 TXCmdOffset = 0;
-            UInt16 RXDataLength = 0;
+            Int32 TXCount = 0;
+            UInt16 RXCmd = 0;
             Byte[] RXDataBuffer = new Byte[256];
-            Int32 RXDataOffset = 0;
+            Int32 RXCount = 0;
 
             Int32 result_func = 0;
 
-            LANRELIX_ISO14443B.TYPECONFIG_GetSpeed_CONVTX(ref TXCmdLength, ref TXCmdBuffer, ref TXCmdOffset);
-            result_func = LANRELIX_ISO14443B.PollingCmd(TXCmdLength, TXCmdBuffer, TXCmdOffset, ref RXDataLength, ref RXDataBuffer, ref RXDataOffset);
+            LANRELIX_ISO14443B.TYPECONFIG_GetSpeed_CONVTX(ref TXCmd, ref TXCmdBuffer, ref TXCount);
+            result_func = LANRELIX_ISO14443B.PollingCmd(TXCmd, TXCmdBuffer, TXCount, ref RXCmd, ref RXDataBuffer, ref RXCount);
 
             switch (result_func)
             {
@@ -291,7 +289,7 @@ namespace WindowsApplication1
             if (RXDataBuffer[0] == 1)
             {
                 Byte TXRXSpeed = 0;
-                result_func = LANRELIX_ISO14443B.TYPECONFIG_GetSpeed_CONVRX_OK(RXDataBuffer, RXDataOffset, ref TXRXSpeed);
+                result_func = LANRELIX_ISO14443B.TYPECONFIG_GetSpeed_CONVRX_OK(RXDataBuffer, RXCount, ref TXRXSpeed);
                 if (result_func == 1)
                 {
                     // These defaults stand if the revert call leaves the values untouched.

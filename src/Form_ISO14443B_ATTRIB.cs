@@ -590,10 +590,10 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 tx_FDT = 0;
+            UInt16 tx_Cmd = 0;
             byte[] tx_Data = new byte[256];
             int tx_Data_Len = 0;
-            UInt16 rx_FDT = 0;
+            UInt16 rx_Cmd = 0;
             byte[] rx_Data = new byte[256];
             int rx_Data_Len = 0;
             int rtnval;
@@ -684,8 +684,8 @@ namespace WindowsApplication1
             // MaxLength 100 keeps typed text to 50 bytes, which fits the byte cast.
             HigherLayer_Len = (byte)HigherLayer_byteLen;
 
-            LANRELIX_ISO14443B.TYPESTD_B_ATTRIB_CONVTX(pupi_byteArray, TR0TR1_EOF_SOF_param, Speed_MaxFS_param, Compliant_param, CID_param, HigherLayer_byteArray, HigherLayer_Len, ref tx_FDT, ref tx_Data, ref tx_Data_Len);
-            rtnval = LANRELIX_ISO14443B.PollingCmd(tx_FDT, tx_Data, tx_Data_Len, ref rx_FDT, ref rx_Data, ref rx_Data_Len);
+            LANRELIX_ISO14443B.TYPESTD_B_ATTRIB_CONVTX(pupi_byteArray, TR0TR1_EOF_SOF_param, Speed_MaxFS_param, Compliant_param, CID_param, HigherLayer_byteArray, HigherLayer_Len, ref tx_Cmd, ref tx_Data, ref tx_Data_Len);
+            rtnval = LANRELIX_ISO14443B.PollingCmd(tx_Cmd, tx_Data, tx_Data_Len, ref rx_Cmd, ref rx_Data, ref rx_Data_Len);
             switch (rtnval)
             {
                 case 1:
@@ -726,7 +726,7 @@ namespace WindowsApplication1
                 byte[] HigherLyr_Data = new byte[10];
                 byte HigherLyr_Data_Len = 0;
                 ClassLANRELIX_ISO14443B.MBL MBLI = ClassLANRELIX_ISO14443B.MBL.No_Information;
-                ClassLANRELIX_ISO14443B.CID CID_byteArray = ClassLANRELIX_ISO14443B.CID.ID0;
+                ClassLANRELIX_ISO14443B.CID CID_value = ClassLANRELIX_ISO14443B.CID.ID0;
 
                 rtnval = LANRELIX_ISO14443B.TYPESTD_B_ATTRIB_CONVRX_OK(rx_Data, rx_Data_Len, ref MBLI_CID_byte, ref HigherLyr_Data, ref HigherLyr_Data_Len);
                 if (rtnval != 1)
@@ -735,10 +735,10 @@ namespace WindowsApplication1
                 }    
                 RespStr = "Response> 01 - Resp OK" + "\r\n";
                 RespStr += "MBLI_CID> " + (MBLI_CID_byte).ToString("X").PadLeft(2, '0') + "\r\n";
-                LANRELIX_ISO14443B.ASTFUNC_CONV_MBLI_CID(MBLI_CID_byte, ref MBLI, ref CID_byteArray);
+                LANRELIX_ISO14443B.ASTFUNC_CONV_MBLI_CID(MBLI_CID_byte, ref MBLI, ref CID_value);
                 RespStr += "    Maximum Buffer length = " + MBLI.ToString() + "\r\n";
                 // Shows the card identifier as the hex value of the enum's byte.
-                RespStr += "    Card Identifier = " + ((byte)CID_byteArray).ToString("X") + "\r\n";
+                RespStr += "    Card Identifier = " + ((byte)CID_value).ToString("X") + "\r\n";
                 RespStr += "Higher Layer Information> " + BitConverter.ToString(HigherLyr_Data, 0, HigherLyr_Data_Len).Replace("-", "") + "\r\n";
                 rtnval = 1;
             }

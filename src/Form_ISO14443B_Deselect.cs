@@ -112,13 +112,13 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort SndLen = 0;
+            ushort SndCmd = 0;
             Byte[] SndBuffer = new byte[256];
-            int SndBufferOffset = 0;
+            int SndCount = 0;
 
-            ushort RcvLen = 0;
+            ushort RcvCmd = 0;
             Byte[] RcvBuffer = new byte[256];
-            int RcvBufferOffset = 0;
+            int RcvCount = 0;
 
             int rtCode = 0;
 
@@ -128,10 +128,10 @@ namespace WindowsApplication1
             // runs.
             this.richTextBox_Resp.Refresh();
             // 準備Tx Data
-            LANRELIX_ISO14443B.TYPESTD_B_Deselect_CONVTX(ref SndLen, ref SndBuffer, ref SndBufferOffset);
+            LANRELIX_ISO14443B.TYPESTD_B_Deselect_CONVTX(ref SndCmd, ref SndBuffer, ref SndCount);
 
             // 傳送接收處理
-            rtCode = LANRELIX_ISO14443B.PollingCmd(SndLen, SndBuffer, SndBufferOffset, ref RcvLen, ref RcvBuffer, ref RcvBufferOffset);
+            rtCode = LANRELIX_ISO14443B.PollingCmd(SndCmd, SndBuffer, SndCount, ref RcvCmd, ref RcvBuffer, ref RcvCount);
 
             switch (rtCode)
             {
@@ -169,11 +169,9 @@ namespace WindowsApplication1
             else
             {
                 ResoinseStr = "Response> " + System.Convert.ToString(RcvBuffer[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
-                // RcvBufferOffset is taken as the received byte count, and the bytes after the
-                // status byte are shown. For example, an offset of 3 prints bytes 1 and 2 as four
-                // hex digits.
-                if (RcvBufferOffset > 1)
-                    ResoinseStr += "Err Data> " + System.BitConverter.ToString(RcvBuffer, 1, RcvBufferOffset - 1).Replace("-", "") + "\r\n";
+                // The bytes after the status byte are shown, so RcvCount 3 prints bytes 1 and 2.
+                if (RcvCount > 1)
+                    ResoinseStr += "Err Data> " + System.BitConverter.ToString(RcvBuffer, 1, RcvCount - 1).Replace("-", "") + "\r\n";
                 rtCode = 0;
             }
             this.richTextBox_Resp.Text = ResoinseStr;

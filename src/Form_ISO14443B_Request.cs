@@ -20,12 +20,12 @@ namespace WindowsApplication1
 	    // Function
 		public int Run()
 		{
-			ushort TX_Pck_Len = 0;
+			ushort TX_Cmd = 0;
 			byte[] TX_Pck = new byte[256];
-			int TX_CRC_Pos = 0;
-			ushort RX_Pck_Len = 0;
+			int TX_Count = 0;
+			ushort RX_Cmd = 0;
 			byte[] RX_Pck = new byte[256];
-			int RX_CRC_Pos = 0;
+			int RX_Count = 0;
 			int Result;
 			byte ParamByte0 = 0;
             string MyReadString;
@@ -47,17 +47,17 @@ namespace WindowsApplication1
             LANRELIX_ISO14443B.TYPESTD_B_Request_CONVTX(
 				ParamByte0,				                            // Param
 				(ClassLANRELIX_ISO14443B.NumOfSlot)Combobox_NumOfSlots.SelectedIndex,    // Number of Slot
-				ref TX_Pck_Len,					                    // TX Byte length
+				ref TX_Cmd,					                    // TX command code
 				ref TX_Pck,							                // TX Byte Buffer
-				ref TX_CRC_Pos);			                        // CRC position
+				ref TX_Count);			                        // TX data count
             
 			Result = LANRELIX_ISO14443B.PollingCmd(
-				TX_Pck_Len,				// TX_Len
+				TX_Cmd,				// TX command code
 				TX_Pck,					// TX Buffer
-				TX_CRC_Pos,				// crc Position
-				ref RX_Pck_Len,                     // Rx_Buf length
+				TX_Count,				// TX data count
+				ref RX_Cmd,                     // RX command code
 				ref RX_Pck,                         // data rx buffer
-				ref RX_CRC_Pos);
+				ref RX_Count);
 
 			// Codes not listed here log nothing but still end the run at the check below.
 			switch(Result)
@@ -105,7 +105,7 @@ namespace WindowsApplication1
 
 				Result = LANRELIX_ISO14443B.TYPESTD_B_Request_CONVRX_OK(
 					RX_Pck,					            // Data Buffer 
-					(int)RX_CRC_Pos,		            // CRC position
+					RX_Count,		            // RX data count
 					ref ATQB_F_PUPI,			        // ATQB_F_PUPI[0..3]
 					ref ATQB_F_ApplData,                // ATQB_F_ApplData[0..3]
                     ref ATQB_F_ProtInfo);			    // ATQB_F_ProtInfo[0..2]
@@ -132,11 +132,11 @@ namespace WindowsApplication1
                     bool FO_SupportCID = false;
 
 
-                    bool TX_106KsBit = false;
+                    bool TxRx_106KsBit = false;
                     bool TX_212KsBit = false;
                     bool TX_424KsBit = false;
                     bool TX_848KsBit = false;
-                    bool RX_106KsBit = false;
+                    bool TxRx_MustSameBitRate = false;
                     bool RX_212KsBit = false;
                     bool RX_424KsBit = false;
                     bool RX_848KsBit = false;
@@ -188,8 +188,8 @@ namespace WindowsApplication1
                     // The flags come back by position in this order, not grouped by direction;
                     // swapping two arguments silently swaps the printed rates.
                     LANRELIX_ISO14443B.ASTFUNC_CONV_BitRateCap(   ProtInfo_BitRateCapa,
-                                        ref TX_106KsBit,
-					                    ref RX_106KsBit,
+                                        ref TxRx_106KsBit,
+					                    ref TxRx_MustSameBitRate,
                                         ref TX_848KsBit,
 					                    ref TX_424KsBit,
                                         ref TX_212KsBit,
@@ -197,9 +197,7 @@ namespace WindowsApplication1
                                         ref RX_424KsBit,
 					                    ref RX_212KsBit);
 
-                    // The value returned into RX_106KsBit is read here as the same-rate-both-ways
-                    // flag, not as a receive rate.
-                    if (RX_106KsBit == true)
+                    if (TxRx_MustSameBitRate == true)
                     {
                         MyReadString += "       Tag Must Use same Bit Rate both Tx and Rx\r\n";
                     }
@@ -209,14 +207,14 @@ namespace WindowsApplication1
                     }
 
                     MyReadString += "       Tag Tx Bit Rate - ";
-                    if (TX_106KsBit == true) { MyReadString = MyReadString + "106kbit "; }
+                    if (TxRx_106KsBit == true) { MyReadString = MyReadString + "106kbit "; }
                     if (TX_212KsBit == true) { MyReadString = MyReadString + "212kbit "; }
                     if (TX_424KsBit == true) { MyReadString = MyReadString + "424kbit "; }
                     if (TX_848KsBit == true) { MyReadString = MyReadString + "848kbit "; }
                     MyReadString += "\r\n";
 
                     MyReadString += "       Tag Rx Bit Rate - ";
-                    if (TX_106KsBit == true) { MyReadString = MyReadString + "106kbit "; }
+                    if (TxRx_106KsBit == true) { MyReadString = MyReadString + "106kbit "; }
                     if (RX_212KsBit == true) { MyReadString = MyReadString + "212kbit "; }
                     if (RX_424KsBit == true) { MyReadString = MyReadString + "424kbit "; }
                     if (RX_848KsBit == true) { MyReadString = MyReadString + "848kbit "; }
@@ -277,11 +275,11 @@ namespace WindowsApplication1
 			else
 			{
 				MyReadString = ("Response> " + Convert.ToString(RX_Pck[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n");
-				// Dump the bytes between the status byte and the CRC only when there is at least
-				// one; with RX_CRC_Pos 4 that is bytes 1 to 3.
-				if (RX_CRC_Pos > 1)
+				// Dump the bytes after the status byte only when there is at least
+				// one; with RX_Count 4 that is bytes 1 to 3.
+				if (RX_Count > 1)
 				{
-					MyReadString += "Err Data> " + BitConverter.ToString(RX_Pck, 1, RX_CRC_Pos - 1).Replace("-", "") + "\r\n";
+					MyReadString += "Err Data> " + BitConverter.ToString(RX_Pck, 1, RX_Count - 1).Replace("-", "") + "\r\n";
 				}
 				Result = 0;
 			}

@@ -20,11 +20,11 @@ namespace WindowsApplication1
         }
         public int Run()
         {
-            ushort TX_RF_Frame_Length = 0;
+            ushort TX_Cmd = 0;
             byte[] TX_RF_Frame = new byte[256];
             int i32TX_Frame_length = 0;
 
-            ushort RX_RF_Frame_Length = 0;
+            ushort RX_Cmd = 0;
             byte[] RX_RF_Frame = new byte[256];
             int i32RX_Frame_length = 0;
             int i32Message;
@@ -52,10 +52,10 @@ namespace WindowsApplication1
 
             // The data length is narrowed to a byte. Typed text is capped at 100 characters, so
             // the length stays at most 50.
-            LANRELIX_ISO14443B.TYPESPC_TransparentWithCRC_CONVTX((ClassLANRELIX_ISO14443B.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, Textbox_TxRF_data, (byte)Textbox_TxRF_len, ref TX_RF_Frame_Length, ref TX_RF_Frame, ref i32TX_Frame_length);
+            LANRELIX_ISO14443B.TYPESPC_TransparentWithCRC_CONVTX((ClassLANRELIX_ISO14443B.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, Textbox_TxRF_data, (byte)Textbox_TxRF_len, ref TX_Cmd, ref TX_RF_Frame, ref i32TX_Frame_length);
 
             //Operate RD220
-            i32Message = LANRELIX_ISO14443B.PollingCmd(TX_RF_Frame_Length, TX_RF_Frame, i32TX_Frame_length, ref RX_RF_Frame_Length, ref RX_RF_Frame, ref i32RX_Frame_length);
+            i32Message = LANRELIX_ISO14443B.PollingCmd(TX_Cmd, TX_RF_Frame, i32TX_Frame_length, ref RX_Cmd, ref RX_RF_Frame, ref i32RX_Frame_length);
 
 
             switch (i32Message)

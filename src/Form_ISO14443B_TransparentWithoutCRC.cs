@@ -21,10 +21,10 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 dataLen = 0;
+            UInt16 txCmd = 0;
             byte[] data = new byte[256];
             int datalength = 0;
-            UInt16 status = 0;
+            UInt16 rxCmd = 0;
             byte[] revdata = new byte[256];
             int revlength = 0;
             int returnResult;
@@ -49,9 +49,9 @@ namespace WindowsApplication1
 
             // The timeout index is cast straight to TimeOutMode, so the list order from
             // PreviousSetting to 1 s must match that enum.
-            LANRELIX_ISO14443B.TYPESPC_TransparentWithoutCRC_CONVTX((ClassLANRELIX_ISO14443B.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, RFField, (byte)RFLength, ref dataLen, ref data, ref datalength);
+            LANRELIX_ISO14443B.TYPESPC_TransparentWithoutCRC_CONVTX((ClassLANRELIX_ISO14443B.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, RFField, (byte)RFLength, ref txCmd, ref data, ref datalength);
 
-            returnResult = LANRELIX_ISO14443B.PollingCmd(dataLen, data, datalength, ref status, ref revdata, ref revlength);
+            returnResult = LANRELIX_ISO14443B.PollingCmd(txCmd, data, datalength, ref rxCmd, ref revdata, ref revlength);
 
             switch (returnResult)
             {

@@ -28,11 +28,11 @@ namespace WindowsApplication1
         //---------------------------------------------------------------
         public int Run()
         {
-            UInt16 Tx_LEN = 0;
+            UInt16 Tx_Cmd = 0;
             byte[] Tx_FrameBuff = new byte[256];
             int Tx_FrameLen = 0;
 
-            UInt16 Rx_LEN = 0;
+            UInt16 Rx_Cmd = 0;
             byte[] Rx_FrameBuff = new byte[256];
             int Rx_FrameLen = 0;
 
@@ -48,11 +48,11 @@ namespace WindowsApplication1
 
 
 
-            byte dummy = 0;
+            byte afi = 0;
 
             // The box holds two hex digits and a single digit is left-padded, so "7" is read as
             // 07. A failed conversion returns 0 before anything is sent and writes no log line.
-            Result = LANRELIX_ISO14443B.ConvertHexStr2Byte(Textbox_AFI.Text.PadLeft(2, '0'), ref dummy);
+            Result = LANRELIX_ISO14443B.ConvertHexStr2Byte(Textbox_AFI.Text.PadLeft(2, '0'), ref afi);
             if (Result != 1)
             {
                 return 0;
@@ -60,17 +60,17 @@ namespace WindowsApplication1
 
             // SelectedIndex is cast straight to NumOfSlot, so the list order 1, 2, 4, 8, 16 must
             // match that enum. For example, index 3 is the item "8".
-            LANRELIX_ISO14443B.TYPESTD_B_WakeUp_CONVTX(dummy,
+            LANRELIX_ISO14443B.TYPESTD_B_WakeUp_CONVTX(afi,
                                                   (ClassLANRELIX_ISO14443B.NumOfSlot)Combobox_NumOfSlots.SelectedIndex,
-                                                  ref Tx_LEN,
+                                                  ref Tx_Cmd,
                                                   ref Tx_FrameBuff,
                                                   ref Tx_FrameLen);
 
 
 
 
-            Result = LANRELIX_ISO14443B.PollingCmd(Tx_LEN, Tx_FrameBuff, Tx_FrameLen,
-                                    ref Rx_LEN, ref Rx_FrameBuff, ref Rx_FrameLen);
+            Result = LANRELIX_ISO14443B.PollingCmd(Tx_Cmd, Tx_FrameBuff, Tx_FrameLen,
+                                    ref Rx_Cmd, ref Rx_FrameBuff, ref Rx_FrameLen);
 
             switch (Result)
             {
@@ -138,7 +138,7 @@ namespace WindowsApplication1
 
                     ClassLANRELIX_ISO14443B.MaxFrameSize MaxFS;
 
-                    bool SFGI;
+                    bool ProtTypeLevel4;
                     ClassLANRELIX_ISO14443B.FWT FWI;
                     ClassLANRELIX_ISO14443B.ADC ADCode;
                     byte FO;
@@ -156,7 +156,7 @@ namespace WindowsApplication1
 
                     MaxFS = ClassLANRELIX_ISO14443B.MaxFrameSize.Size16bytes;
 
-                    SFGI = false;
+                    ProtTypeLevel4 = false;
                     FWI = ClassLANRELIX_ISO14443B.FWT.Wait_302us;
                     ADCode = ClassLANRELIX_ISO14443B.ADC.Application_is_proprietary;
 
@@ -170,8 +170,8 @@ namespace WindowsApplication1
                     bool f848Rx = false;
                     bool f424Rx = false;
                     bool f212Rx = false;
-                    bool Nad_required = false;
-                    bool Cid_required = false;
+                    bool Nad_supported = false;
+                    bool Cid_supported = false;
 
 
                     //SavePUPI
@@ -207,7 +207,7 @@ namespace WindowsApplication1
                     LANRELIX_ISO14443B.ASTFUNC_CONV_ProtocalInfo(ProtocalInfo,
                                                             ref BitRateCap,
                                                             ref MaxFS,
-                                                            ref SFGI,
+                                                            ref ProtTypeLevel4,
                                                             ref FWI,
                                                             ref ADCode,
                                                             ref FO);
@@ -260,7 +260,7 @@ namespace WindowsApplication1
                     // prints as its number.
                     PollingStr += "    MaxFrameSize = " + MaxFS.ToString() + "\r\n";
 
-                    if (SFGI)
+                    if (ProtTypeLevel4)
                         PollingStr += "    ProtocalType = Tag Compliant level 4 \r\n";
                     else
                         PollingStr += "    ProtocalType = Tag not Compliant level 4 \r\n";
@@ -269,16 +269,16 @@ namespace WindowsApplication1
                     PollingStr += "    Application Data Coding = " + ADCode.ToString() + "\r\n";
 
                     LANRELIX_ISO14443B.ASTFUNC_CONV_FO(FO,
-                                                  ref Nad_required,
-                                                  ref Cid_required);
+                                                  ref Nad_supported,
+                                                  ref Cid_supported);
                     PollingStr += "    Frame Option = ";
                     // NAD and CID support come from the frame option byte as two separate flags,
                     // so each is printed as supported or not supported.
-                    if (Nad_required)
+                    if (Nad_supported)
                         PollingStr += "Support NAD ,";
                     else
                         PollingStr += "Not Support NAD ,";
-                    if (Cid_required)
+                    if (Cid_supported)
                         PollingStr += "Support CID ";
                     else
                         PollingStr += "Not Support CID ";

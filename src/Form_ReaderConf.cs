@@ -20,18 +20,18 @@ namespace WindowsApplication1
         private void button_SetDeviceID_Click(object sender, System.EventArgs e)
         {
     
-            System.UInt16 RDType = 0x0000;
+            System.UInt16 TxCmd = 0x0000;
             System.Byte [] TxDataArray = new System.Byte[256];
             System.Int32 TxDataLen = 0;
 
-            System.UInt16 RxType = 0x0000;
+            System.UInt16 RxCmd = 0x0000;
             System.Byte [] RxDataArray = new System.Byte[256];
             System.Int32 RxDataLen = 0;
 
             System.Int32 Status;
             System.Byte DID = 0;
 
-            // 如果用戶沒有輸入Device ID 直接返回
+            // Empty input is read as 0 and sent.
             Status = LANRELIX_Device_Fn.ConvertHexStr2Byte(textBox_SetDevID.Text, ref DID);
             // A status of 0 or -1 stops here with nothing logged. Any other value goes on to send
             // DID.
@@ -41,11 +41,11 @@ namespace WindowsApplication1
             { return; }
 
             // The input box allows at most two characters.
-            LANRELIX_Device_Fn.SetDevID_CONVTX(DID, ref RDType, ref TxDataArray, ref TxDataLen);
+            LANRELIX_Device_Fn.SetDevID_CONVTX(DID, ref TxCmd, ref TxDataArray, ref TxDataLen);
 
             // Only the link status is logged below. The reply bytes are never checked, so a
             // completed exchange does not show whether the new ID was taken.
-            Status = LANRELIX_Device_Fn.PollingCmd(RDType, TxDataArray, TxDataLen, ref RxType, ref RxDataArray, ref RxDataLen);
+            Status = LANRELIX_Device_Fn.PollingCmd(TxCmd, TxDataArray, TxDataLen, ref RxCmd, ref RxDataArray, ref RxDataLen);
 
             switch (Status)
             {
@@ -74,20 +74,20 @@ namespace WindowsApplication1
 
         private void button_GetDeviceID_Click(object sender, System.EventArgs e)
         {
-            System.UInt16 RDType = 0x0000;
+            System.UInt16 TxCmd = 0x0000;
             System.Byte [] TxDataArray = new System.Byte[256];
             System.Int32 TxDataLen = 0;
 
-            System.UInt16 RxType = 0x0000;
+            System.UInt16 RxCmd = 0x0000;
             System.Byte [] RxDataArray = new System.Byte[256];
             System.Int32 RxDataLen = 0;
 
             System.Int32 Status;
             System.Byte DID = 0;
 
-            LANRELIX_Device_Fn.GetDevID_CONVTX(ref RDType, ref TxDataArray, ref TxDataLen);
+            LANRELIX_Device_Fn.GetDevID_CONVTX(ref TxCmd, ref TxDataArray, ref TxDataLen);
 
-            Status = LANRELIX_Device_Fn.PollingCmd(RDType, TxDataArray, TxDataLen, ref RxType, ref RxDataArray, ref RxDataLen);
+            Status = LANRELIX_Device_Fn.PollingCmd(TxCmd, TxDataArray, TxDataLen, ref RxCmd, ref RxDataArray, ref RxDataLen);
 
             switch (Status)
             {
