@@ -231,7 +231,6 @@ namespace WindowsApplication1
 
 					Type obj = ((ClassAstCmd)Al_AstCmd[index]).FormCmd.GetType();
 					MethodInfo obj_member = obj.GetMethod("Run");
-					ParameterInfo[] obj_param = obj_member.GetParameters();
 					iStatus = (int)obj_member.Invoke(((ClassAstCmd)Al_AstCmd[index]).FormCmd, null); // NULL means there is no parameter
 					// The first status other than 1 stops the sequence, and later checked commands
 					// are not sent. For example, with rows 2, 5 and 7 checked and row 5 returning
@@ -253,7 +252,6 @@ namespace WindowsApplication1
 			int indexAst = checkedListBox_ListCmd.SelectedIndex;
 			Type obj = ((ClassAstCmd)Al_AstCmd[indexAst]).FormCmd.GetType();
 			MethodInfo obj_member = obj.GetMethod("Run");
-			ParameterInfo[] obj_param = obj_member.GetParameters();
 			int iStatus = (int)obj_member.Invoke(((ClassAstCmd)Al_AstCmd[indexAst]).FormCmd, null); // NULL means there is no parameter
 		}
 
@@ -359,7 +357,6 @@ namespace WindowsApplication1
 			{
 				return;
 			}
-			byte CVRXStatus = u8_RXFrameBuffer[0];
 		}
 		/// <summary>
 		/// Reads the speeds back from the reader into the two disabled lower lists. Those lists

@@ -173,7 +173,7 @@ namespace WindowsApplication1
             UInt16 iTxCmd = 0;
             byte[] TypeStdTx_Buf = new byte[256];
             int TypeStdTx_BufLen = 0;
-            UInt16 RxBufLen = 0;
+            UInt16 iRxCmd = 0;
             byte[] RxBuf = new byte[256];           // Rx Buffer
             int RxBufByteLen = 0;
 
@@ -186,7 +186,7 @@ namespace WindowsApplication1
                     (ClassLANRELIX_ISO14443A.CollisionMarkValue)Combobox_CollMaskVal.SelectedIndex,
                     ref iTxCmd, ref TypeStdTx_Buf, ref TypeStdTx_BufLen);
 
-            int ActiveLoopStatus = LANRELIX_ISO14443A.PollingCmd(iTxCmd, TypeStdTx_Buf, TypeStdTx_BufLen, ref RxBufLen, ref RxBuf, ref RxBufByteLen);
+            int ActiveLoopStatus = LANRELIX_ISO14443A.PollingCmd(iTxCmd, TypeStdTx_Buf, TypeStdTx_BufLen, ref iRxCmd, ref RxBuf, ref RxBufByteLen);
 
 
             switch (ActiveLoopStatus)

@@ -17,10 +17,10 @@ namespace WindowsApplication1
         /// </summary>
         public int Run() 
         {
-            UInt16 TX_Length = 0;
+            UInt16 TxCmd = 0;
             byte[] TX_Data = new byte[256];
-            int RX_Length = 0;
-            UInt16 ReceiveLen = 0;
+            int TX_DataLen = 0;
+            UInt16 RxCmd = 0;
             byte[] ReceiveData = new byte[256];
             int RX_DataPck_Len = 0;
             int state;
@@ -89,9 +89,9 @@ namespace WindowsApplication1
                 }
             }
 
-            LANRELIX_ISO14443A.TYPEMIFARE_A_Decrement_CONVTX(m_BlockNum, m_DecrementValueLSB_First, ref TX_Length, ref TX_Data, ref RX_Length);
+            LANRELIX_ISO14443A.TYPEMIFARE_A_Decrement_CONVTX(m_BlockNum, m_DecrementValueLSB_First, ref TxCmd, ref TX_Data, ref TX_DataLen);
 
-            state = LANRELIX_ISO14443A.PollingCmd(TX_Length, TX_Data, RX_Length, ref ReceiveLen, ref ReceiveData, ref RX_DataPck_Len);
+            state = LANRELIX_ISO14443A.PollingCmd(TxCmd, TX_Data, TX_DataLen, ref RxCmd, ref ReceiveData, ref RX_DataPck_Len);
 
             switch (state)
             {

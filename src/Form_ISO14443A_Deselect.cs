@@ -17,13 +17,13 @@ namespace WindowsApplication1
        //-----------------------------------
        public int Run()
        {
-          UInt16 TX_Length;
-          TX_Length = 0;
+          UInt16 TxCmd;
+          TxCmd = 0;
           byte[] TX_Pack = new byte[256];
           int TX_PackLength = 0;
 
-          UInt16 RX_Length;
-          RX_Length = 0;
+          UInt16 RxCmd;
+          RxCmd = 0;
           byte[] RX_Pack = new byte[256];
           int Recv_Length = 0;
           int RetValue;
@@ -32,8 +32,8 @@ namespace WindowsApplication1
           richTextBox_Resp.Refresh();
 
           // Deselect takes no operator input, so the only early exit is a failed exchange.
-          LANRELIX_ISO14443A.TYPESTD_A_Deselect_CONVTX(ref TX_Length, ref TX_Pack, ref TX_PackLength);
-          RetValue = LANRELIX_ISO14443A.PollingCmd(TX_Length, TX_Pack, TX_PackLength, ref RX_Length, ref RX_Pack, ref Recv_Length);
+          LANRELIX_ISO14443A.TYPESTD_A_Deselect_CONVTX(ref TxCmd, ref TX_Pack, ref TX_PackLength);
+          RetValue = LANRELIX_ISO14443A.PollingCmd(TxCmd, TX_Pack, TX_PackLength, ref RxCmd, ref RX_Pack, ref Recv_Length);
           switch (RetValue)
           {
              case 1:

@@ -34,7 +34,7 @@ namespace WindowsApplication1
             var tx_data = new byte[256];
             var tx_data_length = 0;
 
-            var rx_status = new ushort();
+            var rx_cmd = new ushort();
             var rx_data = new byte[256];
             var rx_data_length = 0;
 
@@ -59,7 +59,7 @@ namespace WindowsApplication1
 
             // 1 means a full exchange. 0, -1, -2 and -3 are logged below; any other code logs
             // nothing but still ends Run at the status check.
-            func_status = LANRELIX_ISO14443A.PollingCmd(tx_pck, tx_data, tx_data_length, ref rx_status, ref rx_data, ref rx_data_length);
+            func_status = LANRELIX_ISO14443A.PollingCmd(tx_pck, tx_data, tx_data_length, ref rx_cmd, ref rx_data, ref rx_data_length);
 
             switch (func_status)
             {
@@ -103,7 +103,7 @@ namespace WindowsApplication1
 
             string str;
 
-            var status = new byte();
+            var RespPPSS = new byte();
 
             // rx_data[0] is the reader's status byte. 1 means the card answered the PPS; any other
             // value is shown as two hex digits, e.g. 10 → "0A".
@@ -111,9 +111,8 @@ namespace WindowsApplication1
             {
                 ClassLANRELIX_ISO14443A.CID ret_CID;
 
-                status = new byte();
                 
-                func_status = LANRELIX_ISO14443A.TYPESTD_A_PPS_CONVRX_OK(rx_data, rx_data_length, ref status);
+                func_status = LANRELIX_ISO14443A.TYPESTD_A_PPS_CONVRX_OK(rx_data, rx_data_length, ref RespPPSS);
 
                 if (func_status == 1)
                 {

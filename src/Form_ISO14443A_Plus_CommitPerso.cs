@@ -26,16 +26,16 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            System.UInt16 RDType = 0x0000;
+            System.UInt16 TxCmd = 0x0000;
             System.Byte[] TxDataArray = new System.Byte[256];
             System.Int32 TxDataLen = 0;
 
-            System.UInt16 RxType = 0x0000;
+            System.UInt16 RxCmd = 0x0000;
             System.Byte[] RxDataArray = new System.Byte[256];
             System.Int32 RxDataLen = 0;
 
             System.Int32 Status;
-            System.String StrA_Request_Resp;
+            System.String StrResp;
             System.Byte Layer4Cmd;
 
             // full clear 
@@ -48,9 +48,9 @@ namespace WindowsApplication1
             if (checkBox_Layer4Cmd.Checked)
             { Layer4Cmd = 1; }
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_CommitPerso_CONVTX((System.Byte)Layer4Cmd, ref RDType, ref TxDataArray, ref TxDataLen);
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_CommitPerso_CONVTX(Layer4Cmd, ref TxCmd, ref TxDataArray, ref TxDataLen);
 
-            Status = LANRELIX_ISO14443A.PollingCmd(RDType, TxDataArray, TxDataLen, ref RxType, ref RxDataArray, ref RxDataLen);
+            Status = LANRELIX_ISO14443A.PollingCmd(TxCmd, TxDataArray, TxDataLen, ref RxCmd, ref RxDataArray, ref RxDataLen);
 
             switch (Status)
             {
@@ -80,25 +80,25 @@ namespace WindowsApplication1
             if (Status != 1)
             { return Status; }
 
-            StrA_Request_Resp = "";
+            StrResp = "";
             if (RxDataArray[0] == 0x01)
             {
-                StrA_Request_Resp = "Response> 01 - Resp OK\r\n";
+                StrResp = "Response> 01 - Resp OK\r\n";
                 Status = 1;
             }
             else
             {
-                StrA_Request_Resp = "Response> " + Convert.ToString(RxDataArray[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
+                StrResp = "Response> " + Convert.ToString(RxDataArray[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
                 if (RxDataLen > 1)
                 {
                     // The bytes after the reply code are printed as hex without dashes. For
                     // example, a length of 3 with 6A 01 02 gives "Err Data> 0102".
-                    StrA_Request_Resp += "Err Data> " + BitConverter.ToString(RxDataArray, 1, RxDataLen - 1).Replace("-", "") + "\r\n";
+                    StrResp += "Err Data> " + BitConverter.ToString(RxDataArray, 1, RxDataLen - 1).Replace("-", "") + "\r\n";
                 }
                 Status = 0;
             }
 
-            richTextBox_Resp.Text = StrA_Request_Resp;
+            richTextBox_Resp.Text = StrResp;
             richTextBox_Resp.Refresh();
             
             return Status;

@@ -22,7 +22,7 @@ namespace WindowsApplication1
             UInt16 TxCode = 0;
             byte[] TxData = new byte[256];
             int TxLen = 0;
-            UInt16 RetStatus = 0;
+            UInt16 RxCmd = 0;
             byte[] RxData = new byte[256];
             int RxLen = 0;
             int InvFuncRet;
@@ -33,9 +33,9 @@ namespace WindowsApplication1
             //AES key
             InvFuncRet = this.LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_SendAesKey.Text.PadLeft(8, '0'), ref u8Data16, ref RealLen16);
             if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
-            if (InvFuncRet == -1) { return 0; }// -1 = user cancel... 
+            if (InvFuncRet == -1) { return 0; }// -1 = odd number of hex digits 
             this.LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_FollowAuthentication_CONVTX((string)Combobox_SelectKeyNum.SelectedItem, u8Data16, ref TxCode, ref TxData, ref TxLen);
-            InvFuncRet = this.LANRELIX_ISO14443A.PollingCmd(TxCode, TxData, TxLen, ref RetStatus, ref RxData, ref RxLen);
+            InvFuncRet = this.LANRELIX_ISO14443A.PollingCmd(TxCode, TxData, TxLen, ref RxCmd, ref RxData, ref RxLen);
             switch (InvFuncRet)
             {
                 case OprationState.OprationComplete:
@@ -61,19 +61,19 @@ namespace WindowsApplication1
             {
                 return InvFuncRet;
             }
-            string usTmpStr = "";
+            string respStr = "";
             if (RxData[0] == 0x01)
             {
-                usTmpStr = "Response> 01 - Resp OK\r\n";
+                respStr = "Response> 01 - Resp OK\r\n";
                 InvFuncRet = OprationState.OprationComplete;
             }
             else
             {
-                usTmpStr = "Response> " + System.Convert.ToString(Convert.ToInt32(RxData[0]), 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
-                if (RxLen > 1) { usTmpStr += "Err Data> " + System.BitConverter.ToString(RxData, 1, RxLen - 1).Replace("-", "") + "\r\n"; }
+                respStr = "Response> " + System.Convert.ToString(RxData[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
+                if (RxLen > 1) { respStr += "Err Data> " + System.BitConverter.ToString(RxData, 1, RxLen - 1).Replace("-", "") + "\r\n"; }
                 InvFuncRet = 0;
             }
-            richTextBox_Resp.Text = usTmpStr;
+            richTextBox_Resp.Text = respStr;
             richTextBox_Resp.Refresh();
             return InvFuncRet;
         }

@@ -27,12 +27,12 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort txlen = 0;
+            ushort txCmd = 0;
             byte[] txbuff = new byte[256];
             int index = 0;
-            ushort rxlen = 0;
+            ushort rxCmd = 0;
             byte[] rxbuff = new byte[256];
-            int errflg = 0;
+            int rxDataLen = 0;
 
             int result;
             byte[] PCKey = new byte[16];
@@ -51,9 +51,9 @@ namespace WindowsApplication1
             if (checkBox_UseKmac.Checked)
                 UseKmac = 1;
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_ProximityCheck_CONVTX((string)Combobox_Iteration.SelectedItem, UseKmac, PCKey, ref txlen, ref txbuff, ref index);
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_ProximityCheck_CONVTX((string)Combobox_Iteration.SelectedItem, UseKmac, PCKey, ref txCmd, ref txbuff, ref index);
 
-            result = LANRELIX_ISO14443A.PollingCmd(txlen, txbuff, index, ref rxlen, ref rxbuff, ref errflg);
+            result = LANRELIX_ISO14443A.PollingCmd(txCmd, txbuff, index, ref rxCmd, ref rxbuff, ref rxDataLen);
             switch (result)
             {
                 case 1:
@@ -88,8 +88,8 @@ namespace WindowsApplication1
             else
             {
                 Temp = "Response> " + Convert.ToString(rxbuff[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
-                if (errflg > 1)
-                    Temp += "Err Data> " + BitConverter.ToString(rxbuff, 1, errflg - 1).Replace("-", "") + "\r\n";
+                if (rxDataLen > 1)
+                    Temp += "Err Data> " + BitConverter.ToString(rxbuff, 1, rxDataLen - 1).Replace("-", "") + "\r\n";
                 result = 0;
             }
             richTextBox_Resp.Text = Temp;

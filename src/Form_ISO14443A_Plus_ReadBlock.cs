@@ -177,11 +177,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 TxBitLength = 0;
+            UInt16 TxCmd = 0;
             Byte[] TxData = new byte[256];
             int TxBytes = 0;
 
-            UInt16 RxBitLength = 0;
+            UInt16 RxCmd = 0;
             Byte[] RxData = new byte[256];
             int RxBytes = 0;
 
@@ -202,7 +202,7 @@ namespace WindowsApplication1
 
             // Bit 2 is set when the command MAC is off, bit 0 when a response MAC is wanted, and
             // bit 1 when encryption is off. Example: all three boxes unchecked give 4 + 0 + 2 = 6,
-            // and all checked give 0.
+            // and all checked give 1.
             if (checkBox_MAConCommand.Checked)
             {
                 UlCheckOption = 0;
@@ -214,8 +214,8 @@ namespace WindowsApplication1
             if (checkBox_MAConResponae.Checked) UlCheckOption += 1;
             if (!checkBox_Encryption.Checked) UlCheckOption += 2;
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_ReadBlock_CONVTX(BlockNum, UlCheckOption, ref TxBitLength, ref TxData, ref TxBytes);
-            Status = LANRELIX_ISO14443A.PollingCmd(TxBitLength, TxData, TxBytes, ref RxBitLength, ref RxData, ref RxBytes);
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_ReadBlock_CONVTX(BlockNum, UlCheckOption, ref TxCmd, ref TxData, ref TxBytes);
+            Status = LANRELIX_ISO14443A.PollingCmd(TxCmd, TxData, TxBytes, ref RxCmd, ref RxData, ref RxBytes);
 
             switch (Status)
             {
@@ -252,7 +252,7 @@ namespace WindowsApplication1
             string sLog = "";
 
             // Reply byte 0 is the card's result code.
-            if (RxData[0] == (byte)1)
+            if (RxData[0] == 1)
             { // Only be valid for Status == 1
                 Byte[] BlockData = new byte[16];
 
@@ -311,14 +311,14 @@ namespace WindowsApplication1
                     else
                     {
                         // Plain data blocks fail this check and show "Not Correct Value Block".
-                        bool fAceessConditionIsCorrect = false;
+                        bool fValueBlockIsCorrect = false;
                         Byte ValBlockAddress = 0;
                         Byte[] DataValue = new byte[4];
                         Byte[] DataValueMsb = new byte[4];
 
 
-                        LANRELIX_ISO14443A.ASTFUNC_REVERT_ValueBlock(BlockData, ref fAceessConditionIsCorrect, ref ValBlockAddress, ref DataValue);
-                        if (fAceessConditionIsCorrect)
+                        LANRELIX_ISO14443A.ASTFUNC_REVERT_ValueBlock(BlockData, ref fValueBlockIsCorrect, ref ValBlockAddress, ref DataValue);
+                        if (fValueBlockIsCorrect)
                         {
                             // DataValue is printed last byte first, so bytes 10 00 00 00 show as
                             // 00000010.

@@ -20,11 +20,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 m_rTxBuffLen = 0;
+            UInt16 m_rTxCmd = 0;
             byte[] m_rTxBuff = new byte[256];
             int m_rTxPackLen = 0;
 
-            UInt16 m_rRxBuffLen = 0;
+            UInt16 m_rRxCmd = 0;
             byte[] m_rRxBuff = new byte[256];
             int m_rRxPackLen = 0;
 
@@ -61,28 +61,28 @@ namespace WindowsApplication1
             if (RetVal == 0) { return 0; }
             if (RetVal == -1) { return 0; }
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_SelectVirtualCard_CONVTX(tmpSelectVCKey, tmpPICCaps, UIDLength, tmpUID, ref m_rTxBuffLen, ref m_rTxBuff, ref m_rTxPackLen);
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_SelectVirtualCard_CONVTX(tmpSelectVCKey, tmpPICCaps, UIDLength, tmpUID, ref m_rTxCmd, ref m_rTxBuff, ref m_rTxPackLen);
 
-            RetVal = LANRELIX_ISO14443A.PollingCmd(m_rTxBuffLen, m_rTxBuff, m_rTxPackLen, ref m_rRxBuffLen, ref m_rRxBuff, ref m_rRxPackLen);
+            RetVal = LANRELIX_ISO14443A.PollingCmd(m_rTxCmd, m_rTxBuff, m_rTxPackLen, ref m_rRxCmd, ref m_rRxBuff, ref m_rRxPackLen);
             switch (RetVal)
             {
-                case (int)1:
+                case 1:
                     LANRELIX_ISO14443A.TextBoxLog.Text += "Complete Communicate!\r\n";
                     break;
 
-                case (int)0:
+                case 0:
                     LANRELIX_ISO14443A.TextBoxLog.Text += "Can not Communicate!\r\n";
                     break;
 
-                case (int)-1:
+                case -1:
                     LANRELIX_ISO14443A.TextBoxLog.Text += "No RX response!\r\n";
                     break;
 
-                case (int)-2:
+                case -2:
                     LANRELIX_ISO14443A.TextBoxLog.Text += "\r\nTX Data Pck not correct!\r\n";
                     break;
 
-                case (int)-3:
+                case -3:
                     LANRELIX_ISO14443A.TextBoxLog.Text += "RX Data Pck not correct!\r\n";
                     break;
                 default:
@@ -108,7 +108,7 @@ namespace WindowsApplication1
                 b += "Response> " + Convert.ToString(m_rRxBuff[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
                 if (m_rRxPackLen > 1)
                 {
-                    b += "Err Data> " + BitConverter.ToString(m_rRxBuff, 1, (int)(m_rRxPackLen - 1)).Replace("-", "") + "\r\n";
+                    b += "Err Data> " + BitConverter.ToString(m_rRxBuff, 1, m_rRxPackLen - 1).Replace("-", "") + "\r\n";
                 }
                 RetVal = 0;
             }

@@ -133,32 +133,32 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort txlen = 0;
+            ushort txCmd = 0;
             byte[] txbuff = new byte[256];
             int index = 0;
-            ushort rxlen = 0;
+            ushort rxCmd = 0;
             byte[] rxbuff = new byte[256];
-            int errflg = 0;
+            int rxDataLen = 0;
 			
             int result;
-            byte[] TmpStr = new byte[16];
+            byte[] IID_Bytes = new byte[16];
             int len = 0;
 			
             richTextBox_Resp.Text = "";
             richTextBox_Resp.Refresh();
             // The identifier is padded to at least 8 hex digits (4 bytes), so "1234" is sent as
             // "00001234". Longer input, up to 32 digits, passes unchanged.
-            result = LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_IID.Text.PadLeft(8, '0'), ref TmpStr, ref len);
+            result = LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_IID.Text.PadLeft(8, '0'), ref IID_Bytes, ref len);
             // Only 0 and -1 stop here, and any other result goes on to build the command.
             if(result == 0)
                 return 0;
             if(result == (-1) )
                 return 0;
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_VirtualCardSupport_CONVTX( TmpStr, ref txlen, ref txbuff, ref index );
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_VirtualCardSupport_CONVTX( IID_Bytes, ref txCmd, ref txbuff, ref index );
 			
 			
-            result = LANRELIX_ISO14443A.PollingCmd(txlen, txbuff, index, ref rxlen, ref rxbuff, ref errflg);
+            result = LANRELIX_ISO14443A.PollingCmd(txCmd, txbuff, index, ref rxCmd, ref rxbuff, ref rxDataLen);
             switch(result)
             {
                 case 1:
@@ -196,10 +196,8 @@ namespace WindowsApplication1
             {
                 // Convert.ToString drops the leading zero, so the pad turns 0x0A into "0A".
                 Temp = "Response> "+ Convert.ToString(rxbuff[0],16).ToUpper().PadLeft(2, '0')+ " - Resp Err\r\n";	
-                // errflg is taken as the reply length including the status byte, so errflg 3
-                // prints two data bytes.
-                if( errflg > 1)
-                    Temp += "Err Data> "+BitConverter.ToString( rxbuff, 1, errflg-1).Replace("-","")+ "\r\n";
+                if( rxDataLen > 1)
+                    Temp += "Err Data> "+BitConverter.ToString( rxbuff, 1, rxDataLen-1).Replace("-","")+ "\r\n";
                 result = 0;	
             }
             richTextBox_Resp.Text = Temp;			

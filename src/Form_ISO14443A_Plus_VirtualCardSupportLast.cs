@@ -32,11 +32,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort Send_Length = 0;
+            ushort Send_Cmd = 0;
             byte[] Send_Byte = new byte[256];
             int Send_Byte_Length = 0;
 
-            ushort Recv_Length = 0;
+            ushort Recv_Cmd = 0;
             byte[] Recv_Byte = new byte[256];
             int Recv_Byte_Length = 0;
 
@@ -86,8 +86,8 @@ namespace WindowsApplication1
             // unused.
             LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_VirtualCardSupportLast_CONVTX(
                 IID_Byte, SCKENC_Byte, SCKMAC_Byte, PcdCaps_Byte_Length , PcdCaps_Byte, 
-                ref Send_Length, ref Send_Byte, ref Send_Byte_Length);
-            nRet = LANRELIX_ISO14443A.PollingCmd(Send_Length, Send_Byte, Send_Byte_Length, ref Recv_Length, ref Recv_Byte, ref Recv_Byte_Length);
+                ref Send_Cmd, ref Send_Byte, ref Send_Byte_Length);
+            nRet = LANRELIX_ISO14443A.PollingCmd(Send_Cmd, Send_Byte, Send_Byte_Length, ref Recv_Cmd, ref Recv_Byte, ref Recv_Byte_Length);
 
 
             switch (nRet)

@@ -174,11 +174,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 TxBitLength = 0;
+            UInt16 TxCmd = 0;
             Byte[] TxData = new byte[256];
             int TxBytes = 0;
 
-            UInt16 RxBitLength = 0;
+            UInt16 RxCmd = 0;
             Byte[] RxData = new byte[256];
             int RxBytes = 0;
 
@@ -208,8 +208,8 @@ namespace WindowsApplication1
             if (checkBox_MAConResponae.Checked) UlCheckOption += 1;
             if (!checkBox_Encryption.Checked) UlCheckOption += 2;
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_WriteBlock_CONVTX(BlockNum, UlCheckOption, SendBlockData, ref TxBitLength, ref TxData, ref TxBytes);
-            Status = LANRELIX_ISO14443A.PollingCmd(TxBitLength, TxData, TxBytes, ref RxBitLength, ref RxData, ref RxBytes);
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_WriteBlock_CONVTX(BlockNum, UlCheckOption, SendBlockData, ref TxCmd, ref TxData, ref TxBytes);
+            Status = LANRELIX_ISO14443A.PollingCmd(TxCmd, TxData, TxBytes, ref RxCmd, ref RxData, ref RxBytes);
 
             // Codes other than 1 to -3 log nothing but are still returned.
             switch (Status)
@@ -247,7 +247,7 @@ namespace WindowsApplication1
             string sLog = "";
 
             // The first reply byte is the card's result code, and 1 means success.
-            if (RxData[0] == (byte)1)
+            if (RxData[0] == 1)
             { // Only be valid for Status == 1
                 sLog = "Response> " + "01" + " - Resp OK" + "\r\n";
 

@@ -25,11 +25,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            System.UInt16 RDType = 0x0000;
+            System.UInt16 TxCmd = 0x0000;
             System.Byte[] TxDataArray = new System.Byte[256];
             System.Int32 TxDataLen = 0;
 
-            System.UInt16 RxType = 0x0000;
+            System.UInt16 RxCmd = 0x0000;
             System.Byte[] RxDataArray = new System.Byte[256];
             System.Int32 RxDataLen = 0;
 
@@ -57,9 +57,9 @@ namespace WindowsApplication1
             if (checkBox_Layer4Cmd.Checked)
             { Layer4Cmd = 1; }
 
-            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_WritePerso_CONVTX(BNr, SendBlockData, (System.Byte)Layer4Cmd, ref RDType, ref TxDataArray, ref TxDataLen);
+            LANRELIX_ISO14443A.TYPEMIFAREPLUS_A_WritePerso_CONVTX(BNr, SendBlockData, Layer4Cmd, ref TxCmd, ref TxDataArray, ref TxDataLen);
 
-            Status = LANRELIX_ISO14443A.PollingCmd(RDType, TxDataArray, TxDataLen, ref RxType, ref RxDataArray, ref RxDataLen);
+            Status = LANRELIX_ISO14443A.PollingCmd(TxCmd, TxDataArray, TxDataLen, ref RxCmd, ref RxDataArray, ref RxDataLen);
 
             switch (Status)
             {

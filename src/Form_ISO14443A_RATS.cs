@@ -26,12 +26,12 @@ namespace WindowsApplication1
 	    // Function
 		public int Run()
 		{
-			ushort TX_Pck_Len = 0;
+			ushort TX_Cmd = 0;
 			byte[] TX_Pck = new byte[256];
-			int TX_CRC_Pos = 0;
-			ushort RX_Pck_Len = 0;
+			int TX_DataLen = 0;
+			ushort RX_Cmd = 0;
 			byte[] RX_Pck = new byte[256];
-			int RX_CRC_Pos = 0;
+			int RX_DataLen = 0;
 			int Result;
 			byte Param = 0;
             string MyReadString;
@@ -51,17 +51,17 @@ namespace WindowsApplication1
 
             LANRELIX_ISO14443A.TYPESTD_A_RATS_CONVTX(
 				Param,					    				    // Param
-				ref TX_Pck_Len,					                    // TX Byte length
+				ref TX_Cmd,					                    // TX command code
 				ref TX_Pck,							                // TX Byte Buffer
-				ref TX_CRC_Pos);			                        // CRC position
+				ref TX_DataLen);			                        // TX data length
             
 			Result = LANRELIX_ISO14443A.PollingCmd(
-				TX_Pck_Len,				// TX_Len
+				TX_Cmd,				// TX command code
 				TX_Pck,					// TX Buffer
-				TX_CRC_Pos,				// crc Position
-				ref RX_Pck_Len,                     // Rx_Buf length
+				TX_DataLen,				// TX data length
+				ref RX_Cmd,                     // RX command code
 				ref RX_Pck,                         // data rx buffer
-				ref RX_CRC_Pos);
+				ref RX_DataLen);
 
 			// Codes not listed here log nothing but still end the run at the check below.
 			switch(Result)
@@ -105,7 +105,7 @@ namespace WindowsApplication1
 
                 Result = LANRELIX_ISO14443A.TYPESTD_A_RATS_CONVRX_OK(
 					RX_Pck,					            // Data Buffer 
-					(int)RX_CRC_Pos,		            // CRC position
+					RX_DataLen,		            // RX data length
 					ref MyAATS);			            // ATS
 				
 				if (Result == 1)
@@ -165,20 +165,20 @@ namespace WindowsApplication1
 
                     if (MyAATS.EnableTB == true)
                     {
-                        ClassLANRELIX_ISO14443A.FWT ATQB_F_FWT;
-                        ClassLANRELIX_ISO14443A.SFGT ATQB_F_sFGT;
+                        ClassLANRELIX_ISO14443A.FWT ATS_TB_FWT;
+                        ClassLANRELIX_ISO14443A.SFGT ATS_TB_SFGT;
                         
                         // These start values only show if the decoder leaves a field untouched.
-                        ATQB_F_FWT = ClassLANRELIX_ISO14443A.FWT.Wait_302us;
-                        ATQB_F_sFGT = ClassLANRELIX_ISO14443A.SFGT.Wait_302us;
+                        ATS_TB_FWT = ClassLANRELIX_ISO14443A.FWT.Wait_302us;
+                        ATS_TB_SFGT = ClassLANRELIX_ISO14443A.SFGT.Wait_302us;
 
                         MyReadString += "TB> " + Convert.ToString(MyAATS.TB, 16).ToUpper().PadLeft(2, '0') + "\r\n";
                     
                         LANRELIX_ISO14443A.ASTFUNC_CONV_TB(
-                            MyAATS.TB, ref ATQB_F_FWT, ref ATQB_F_sFGT);
+                            MyAATS.TB, ref ATS_TB_FWT, ref ATS_TB_SFGT);
 
-                        MyReadString += "    Frame Waiting time - " + ATQB_F_FWT + "\r\n";
-                        MyReadString += "    Start-up Frame Guard Time - " + ATQB_F_sFGT + "\r\n";
+                        MyReadString += "    Frame Waiting time - " + ATS_TB_FWT + "\r\n";
+                        MyReadString += "    Start-up Frame Guard Time - " + ATS_TB_SFGT + "\r\n";
                     
                     }
 
@@ -233,11 +233,11 @@ namespace WindowsApplication1
 			else
 			{
 				MyReadString = ("Response> " + Convert.ToString(RX_Pck[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n");
-				// Dump the bytes between the status byte and the CRC only when there is at least
-				// one, e.g. bytes 1 to 3 for RX_CRC_Pos 4.
-				if (RX_CRC_Pos > 1)
+				// Dump the bytes after the status byte only when there is at least
+				// one, e.g. bytes 1 to 3 for RX_DataLen 4.
+				if (RX_DataLen > 1)
 				{
-					MyReadString += "Err Data> " + BitConverter.ToString(RX_Pck, 1, RX_CRC_Pos - 1).Replace("-", "") + "\r\n";
+					MyReadString += "Err Data> " + BitConverter.ToString(RX_Pck, 1, RX_DataLen - 1).Replace("-", "") + "\r\n";
 				}
 				Result = 0;
 			}

@@ -136,13 +136,11 @@ namespace WindowsApplication1
 
                         bool Correct = false;
 
-                        byte C1 = 0, C2 = 0, C3 = 0, CT1 = 0, UserData = 0;
+                        byte AccCond_Block0 = 0, AccCond_Block1 = 0, AccessCondition = 0, AccCond_Block2 = 0, UserData = 0;
 
                         LANRELIX_ISO14443A.ASTFUNC_REVERT_SectorTrailer(BlockData, ref RegKeyA, ref AccCond, ref RegKeyB);
 
-                        // The outputs come back as C3, C1, C2, CT1. C3 describes the trailer
-                        // itself, and C1, C2 and CT1 describe data blocks 0, 1 and 2 below.
-                        LANRELIX_ISO14443A.ASTFUNC_REVERT_AccessCondition(AccCond, ref Correct, ref C3, ref C1, ref C2, ref CT1, ref UserData);
+                        LANRELIX_ISO14443A.ASTFUNC_REVERT_AccessCondition(AccCond, ref Correct, ref AccessCondition, ref AccCond_Block0, ref AccCond_Block1, ref AccCond_Block2, ref UserData);
 
                         if (Correct == true)
                         {
@@ -153,13 +151,13 @@ namespace WindowsApplication1
                             sResp += "==========================================\r\n";
                             sResp += "Access Conditions\r\n";
 
-                            sResp += LANRELIX_ISO14443A.Announce_AccCondForSectorTrailerMode(C3, checkBox_OriginalDetail.Checked);
+                            sResp += LANRELIX_ISO14443A.Announce_AccCondForSectorTrailerMode(AccessCondition, checkBox_OriginalDetail.Checked);
                             sResp += "------------------------------------------\r\n";
-                            sResp += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(0, C1, checkBox_OriginalDetail.Checked);
+                            sResp += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(0, AccCond_Block0, checkBox_OriginalDetail.Checked);
                             sResp += "\r\n";
-                            sResp += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(1, C2, checkBox_OriginalDetail.Checked);
+                            sResp += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(1, AccCond_Block1, checkBox_OriginalDetail.Checked);
                             sResp += "\r\n";
-                            sResp += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(2, CT1, checkBox_OriginalDetail.Checked);
+                            sResp += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(2, AccCond_Block2, checkBox_OriginalDetail.Checked);
 
                         }
                         else

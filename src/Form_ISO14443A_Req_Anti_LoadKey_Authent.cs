@@ -31,11 +31,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort Api_data_length = 0;
+            ushort Api_tx_cmd = 0;
             byte[] Api_data = new byte[256];
             int Api_send_bytelen = 0;
 
-            ushort Api_receive_length = 0;
+            ushort Api_rx_cmd = 0;
             byte[] Api_receive_data = new byte[256];
             int Api_receive_bytelen = 0;
 
@@ -65,8 +65,8 @@ namespace WindowsApplication1
                 (ClassLANRELIX_ISO14443A.CollisionMarkValue)Combobox_CollMaskVal.SelectedIndex,
                 (ClassLANRELIX_ISO14443A.SelectKey)Combobox_SelectKey.SelectedIndex,
                 KeyData, blockNum,
-                ref Api_data_length, ref Api_data, ref Api_send_bytelen);
-            Api_return = LANRELIX_ISO14443A.PollingCmd(Api_data_length, Api_data, Api_send_bytelen, ref Api_receive_length, ref Api_receive_data, ref Api_receive_bytelen);
+                ref Api_tx_cmd, ref Api_data, ref Api_send_bytelen);
+            Api_return = LANRELIX_ISO14443A.PollingCmd(Api_tx_cmd, Api_data, Api_send_bytelen, ref Api_rx_cmd, ref Api_receive_data, ref Api_receive_bytelen);
 
             switch (Api_return)
             {

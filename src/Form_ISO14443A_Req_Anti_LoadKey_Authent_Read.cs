@@ -244,13 +244,13 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 TX_Pck_Byte_Length = 0;
+            UInt16 TX_Cmd = 0;
             // Both packets use fixed 256-byte buffers that the builder and PollingCmd fill by
             // reference.
             byte[] TX_Pck_Byte = new byte[256];
             int TX_Pck_Byte_Length_Index = 0;
 
-            UInt16 RX_Pck_Byte_Length = 0;
+            UInt16 RX_Cmd = 0;
             byte[] RX_Pck_Byte = new byte[256];
             int RX_Pck_Byte_Length_Index = 0;
 
@@ -291,12 +291,12 @@ namespace WindowsApplication1
 
             //Build TX packet
             LANRELIX_ISO14443A.TYPEMIFARECombo_A_Req_Anti_LoadKey_Authent_Read_CONVTX((ClassLANRELIX_ISO14443A.ReqMode)ComboBox_ReqMode.SelectedIndex, (ClassLANRELIX_ISO14443A.CollisionMarkValue)Combobox_CollMaskVal.SelectedIndex, (ClassLANRELIX_ISO14443A.SelectKey)Combobox_SelectKey.SelectedIndex, Key_Val, BlockNum_val,
-                ref TX_Pck_Byte_Length, ref TX_Pck_Byte, ref TX_Pck_Byte_Length_Index);
+                ref TX_Cmd, ref TX_Pck_Byte, ref TX_Pck_Byte_Length_Index);
 
 
             //Send pck
-            ret = LANRELIX_ISO14443A.PollingCmd(TX_Pck_Byte_Length, TX_Pck_Byte, TX_Pck_Byte_Length_Index,
-                ref RX_Pck_Byte_Length, ref RX_Pck_Byte, ref RX_Pck_Byte_Length_Index);
+            ret = LANRELIX_ISO14443A.PollingCmd(TX_Cmd, TX_Pck_Byte, TX_Pck_Byte_Length_Index,
+                ref RX_Cmd, ref RX_Pck_Byte, ref RX_Pck_Byte_Length_Index);
 
 
             //Show communicate msg in log window
@@ -367,42 +367,42 @@ namespace WindowsApplication1
                             byte[] AstFunc_AccessCond_Val = new byte[4];
                             
                             //Parsed Access Condition
-                            bool AstFunc_AccessCond_GPB_Third_Bit = false;
-                            byte AstFunc_AccessCond_C33_C32C30_C31_C31 = 0;
-                            byte AstFunc_AccessCond_C22_C23_C21 = 0;
-                            byte AstFunc_AccessCond_C23_C22_C20 = 0;
-                            byte AstFunc_AccessCond_C20_C21_C23 = 0;
+                            bool AstFunc_AccessCondIsCorrect = false;
+                            byte AstFunc_AccCond_SectorTrailer = 0;
+                            byte AstFunc_AccCond_Block0 = 0;
+                            byte AstFunc_AccCond_Block1 = 0;
+                            byte AstFunc_AccCond_Block2 = 0;
                             byte AstFunc_AccessCond_GPB = 0;
 
                             // Split the 16 bytes into key A, the four access-condition bytes and
                             // key B before the access bits are decoded.
                             LANRELIX_ISO14443A.ASTFUNC_REVERT_SectorTrailer(BlockData_Val, ref AstFunc_KeyA_Val, ref AstFunc_AccessCond_Val, ref AstFunc_KeyB_Val);
                             LANRELIX_ISO14443A.ASTFUNC_REVERT_AccessCondition(AstFunc_AccessCond_Val,
-                                ref AstFunc_AccessCond_GPB_Third_Bit,
-                                ref AstFunc_AccessCond_C33_C32C30_C31_C31, ref AstFunc_AccessCond_C22_C23_C21, ref AstFunc_AccessCond_C23_C22_C20, ref AstFunc_AccessCond_C20_C21_C23,
+                                ref AstFunc_AccessCondIsCorrect,
+                                ref AstFunc_AccCond_SectorTrailer, ref AstFunc_AccCond_Block0, ref AstFunc_AccCond_Block1, ref AstFunc_AccCond_Block2,
                                 ref AstFunc_AccessCond_GPB);
                             
                             
                             // Keys and conditions are shown only when the access-condition decode
                             // sets this flag; otherwise the block is reported as not a correct
                             // trailer.
-                            if (AstFunc_AccessCond_GPB_Third_Bit == true)
+                            if (AstFunc_AccessCondIsCorrect == true)
                             {
                                 ResponseMessage += "SectorTrailer Block\r\n";
                                 ResponseMessage += "  Key A - " + BitConverter.ToString(AstFunc_KeyA_Val, 0, 6).Replace("-", "") + "\r\n";
                                 ResponseMessage += "  Key B - " + BitConverter.ToString(AstFunc_KeyB_Val, 0, 6).Replace("-", "") + "\r\n";
                                 ResponseMessage += "==========================================\r\n";
                                 ResponseMessage += "Access Conditions\r\n";
-                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForSectorTrailerMode(AstFunc_AccessCond_C33_C32C30_C31_C31, checkBox_OriginalDetail.Checked);
+                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForSectorTrailerMode(AstFunc_AccCond_SectorTrailer, checkBox_OriginalDetail.Checked);
                                 ResponseMessage += "------------------------------------------\r\n";
                                 // Indexes 0, 1 and 2 pair each of the sector's three data blocks
                                 // with its own decoded condition byte; keep index and byte in
                                 // step.
-                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(0, AstFunc_AccessCond_C22_C23_C21, checkBox_OriginalDetail.Checked);
+                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(0, AstFunc_AccCond_Block0, checkBox_OriginalDetail.Checked);
                                 ResponseMessage += "\r\n";
-                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(1, AstFunc_AccessCond_C23_C22_C20, checkBox_OriginalDetail.Checked);
+                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(1, AstFunc_AccCond_Block1, checkBox_OriginalDetail.Checked);
                                 ResponseMessage += "\r\n";
-                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(2, AstFunc_AccessCond_C20_C21_C23, checkBox_OriginalDetail.Checked);
+                                ResponseMessage += LANRELIX_ISO14443A.Announce_AccCondForDataBlockMode(2, AstFunc_AccCond_Block2, checkBox_OriginalDetail.Checked);
                             }
                             else
                             {
@@ -414,26 +414,26 @@ namespace WindowsApplication1
                         {
                             bool AstFunc_ValueBlockCorrc = false;
                             byte AstFunc_ValueBlockAdd = 0;
+                            byte[] AstFunc_ValueBlockValueLsb = new byte[4];
                             byte[] AstFunc_ValueBlockValueMsb = new byte[4];
-                            byte[] AstFunc_ValueBlockValue = new byte[4];
 
                             LANRELIX_ISO14443A.ASTFUNC_REVERT_ValueBlock(BlockData_Val,
-                                ref AstFunc_ValueBlockCorrc, ref AstFunc_ValueBlockAdd, ref AstFunc_ValueBlockValueMsb);
+                                ref AstFunc_ValueBlockCorrc, ref AstFunc_ValueBlockAdd, ref AstFunc_ValueBlockValueLsb);
                             
                             if (AstFunc_ValueBlockCorrc == true)
                             {
                                 // Reverse into most-significant-first order only for the hex line
                                 // below; e.g. 64 00 00 00 becomes 00 00 00 64 and prints as
                                 // "00000064".
-                                for (int ii = 0; ii < 4; ii++) AstFunc_ValueBlockValue[ii] = AstFunc_ValueBlockValueMsb[3 - ii];
+                                for (int ii = 0; ii < 4; ii++) AstFunc_ValueBlockValueMsb[ii] = AstFunc_ValueBlockValueLsb[3 - ii];
 
                                 ResponseMessage += "Value Block\r\n";
                                 ResponseMessage += "  Address      - " + Convert.ToString(AstFunc_ValueBlockAdd, 16).ToUpper().PadLeft(2, '0') + "\r\n";
-                                ResponseMessage += "  DataValueMsb - " + BitConverter.ToString(AstFunc_ValueBlockValue, 0, 4).Replace("-", "") + "\r\n";
+                                ResponseMessage += "  DataValueMsb - " + BitConverter.ToString(AstFunc_ValueBlockValueMsb, 0, 4).Replace("-", "") + "\r\n";
                                 // BitConverter.ToInt32 reads the unreversed array, so on a
                                 // little-endian machine byte 0 is the least significant; e.g.
                                 // bytes 64 00 00 00 show as 100 here.
-                                ResponseMessage += "     DataValueDec  = " + BitConverter.ToInt32(AstFunc_ValueBlockValueMsb, 0) + "\r\n";
+                                ResponseMessage += "     DataValueDec  = " + BitConverter.ToInt32(AstFunc_ValueBlockValueLsb, 0) + "\r\n";
                             }
                             else
                             {
@@ -520,11 +520,11 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            UInt16 TX_Pck_Byte_Length = 0;
+            UInt16 TX_Cmd = 0;
             byte[] TX_Pck_Byte = new byte[256];
             int TX_Pck_Byte_Length_Index = 0;
             
-            UInt16 RX_Pck_Byte_Length = 0;
+            UInt16 RX_Cmd = 0;
             byte[] RX_Pck_Byte = new byte[256];
             int RX_Pck_Byte_Length_Index = 0;
 
@@ -532,7 +532,7 @@ namespace WindowsApplication1
             byte BlockNum = 0;
             byte[] IncrementValueMSB = new byte[4];
             int IncrementValueMSBLen = 0;
-            byte[] IncrementValueDec = new byte[4];
+            byte[] IncrementValueLSB = new byte[4];
             byte TransTo = 0;
             int ii;
             
@@ -572,12 +572,12 @@ namespace WindowsApplication1
                 }
                 // Reverse to least-significant-first, the order the decimal path produces; e.g.
                 // "1F4" pads to "000001F4", is 00 00 01 F4 and becomes F4 01 00 00.
-                for (ii = 0; ii < 4; ii++) IncrementValueDec[ii] = IncrementValueMSB[3 - ii];
+                for (ii = 0; ii < 4; ii++) IncrementValueLSB[ii] = IncrementValueMSB[3 - ii];
             }
             else
             {
                 // MaxLength 11 leaves room for a sign and ten digits, the widest Int32 text.
-                ret = LANRELIX_ISO14443A.ConvertInt32Str2ByteArray(TextBox_IncrementValueDec.Text, ref IncrementValueDec);
+                ret = LANRELIX_ISO14443A.ConvertInt32Str2ByteArray(TextBox_IncrementValueDec.Text, ref IncrementValueLSB);
                 if (ret != 1)
                 {
                     // not correct
@@ -585,7 +585,7 @@ namespace WindowsApplication1
                 }
                 // Here byte 3 is the most significant, so its top bit is the sign; negative
                 // amounts are rejected just like over-31-bit hex input.
-                if ((IncrementValueDec[3] & 0x80) != 0)
+                if ((IncrementValueLSB[3] & 0x80) != 0)
                 {
                     MessageBox.Show("Incrementvalue Cannot Negative !", "Warnning", MessageBoxButtons.OK);
                     return 0;
@@ -600,12 +600,12 @@ namespace WindowsApplication1
                 return 0;
             }
             //Build TX packet 
-            LANRELIX_ISO14443A.TYPEMIFARECombo_A_Increment_Transfer_CONVTX(BlockNum, IncrementValueDec, TransTo, ref TX_Pck_Byte_Length, ref TX_Pck_Byte, ref TX_Pck_Byte_Length_Index);
+            LANRELIX_ISO14443A.TYPEMIFARECombo_A_Increment_Transfer_CONVTX(BlockNum, IncrementValueLSB, TransTo, ref TX_Cmd, ref TX_Pck_Byte, ref TX_Pck_Byte_Length_Index);
 
 
             //Send pck
-            ret = LANRELIX_ISO14443A.PollingCmd(TX_Pck_Byte_Length, TX_Pck_Byte, TX_Pck_Byte_Length_Index,
-                ref RX_Pck_Byte_Length, ref RX_Pck_Byte, ref RX_Pck_Byte_Length_Index);
+            ret = LANRELIX_ISO14443A.PollingCmd(TX_Cmd, TX_Pck_Byte, TX_Pck_Byte_Length_Index,
+                ref RX_Cmd, ref RX_Pck_Byte, ref RX_Pck_Byte_Length_Index);
 
 
             //Show communicate msg in log window

@@ -181,11 +181,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16  send_pck = 0;
+            UInt16  tx_cmd = 0;
             Byte[]  tx_data = new Byte[256];
             Int32   tx_data_leng = 0;
 
-            UInt16  recv_buf_size = 0;
+            UInt16  rx_cmd = 0;
             Byte[]  recv_pck = new Byte[256];
             Int32   recv_pck_leng = 0;
 
@@ -195,9 +195,9 @@ namespace WindowsApplication1
             // Both indices are cast directly to enums, so the item order in each combo must match.
             LANRELIX_ISO14443A.TYPESTDCombo_A_Req_Anti_Select_CONVTX((ClassLANRELIX_ISO14443A.ReqMode)ComboBox_ReqMode.SelectedIndex, 
                                                             (ClassLANRELIX_ISO14443A.CollisionMarkValue)Combobox_CollMaskVal.SelectedIndex, 
-                                                            ref send_pck, ref tx_data, ref tx_data_leng);
+                                                            ref tx_cmd, ref tx_data, ref tx_data_leng);
 
-            int status = LANRELIX_ISO14443A.PollingCmd(send_pck, tx_data, tx_data_leng, ref recv_buf_size, ref recv_pck, ref recv_pck_leng);
+            int status = LANRELIX_ISO14443A.PollingCmd(tx_cmd, tx_data, tx_data_leng, ref rx_cmd, ref recv_pck, ref recv_pck_leng);
             // Only these five statuses are logged. Any other non-OK status still returns early.
             switch (status)
             {

@@ -23,12 +23,12 @@ namespace WindowsApplication1
         public int Run()
         {
             // 宣告 Send 與 Receive 所需的部份字串陣列 與 資料長度變數.
-            ushort TxDataPckLen = 0x0000;
+            ushort TxCmd = 0x0000;
             byte[] TxDataPck = new byte[256] ;
-            int TxNBits = 0x0000;
-            ushort RxDataPckLen = 0x0000;
+            int TxDataLen = 0x0000;
+            ushort RxCmd = 0x0000;
             byte[] RxDataPck = new byte[256];
-            int RxNBits = 0;
+            int RxDataLen = 0;
 
             // 宣告 函式執行時 回傳的變數
             int RetVal;
@@ -41,12 +41,12 @@ namespace WindowsApplication1
 
             
             // 建立 ISO14443A Request Command ， 內部沒什麼變數可以改(自動將常態型的命令轉換成 系統型的格式).
-            LANRELIX_ISO14443A.TYPESTD_A_Request_CONVTX(ref TxDataPckLen, ref TxDataPck, ref TxNBits);
+            LANRELIX_ISO14443A.TYPESTD_A_Request_CONVTX(ref TxCmd, ref TxDataPck, ref TxDataLen);
 
 
             // 將剛剛建立好的 ISO14443A Request 格式命令 送出，並接收到 Response 字串陣列.
             // 也錄下傳送 與 接收 資料的長度
-            RetVal = LANRELIX_ISO14443A.PollingCmd(TxDataPckLen, TxDataPck, TxNBits, ref RxDataPckLen, ref RxDataPck, ref RxNBits);
+            RetVal = LANRELIX_ISO14443A.PollingCmd(TxCmd, TxDataPck, TxDataLen, ref RxCmd, ref RxDataPck, ref RxDataLen);
             
             // 根據收送的過程，訂出 log string.
             switch(RetVal)
@@ -88,7 +88,7 @@ namespace WindowsApplication1
 
                 ATQA = new byte[2];
 
-                RetVal = this.LANRELIX_ISO14443A.TYPESTD_A_Request_CONVRX_OK(RxDataPck, RxNBits, ref ATQA);
+                RetVal = this.LANRELIX_ISO14443A.TYPESTD_A_Request_CONVRX_OK(RxDataPck, RxDataLen, ref ATQA);
                 if (RetVal == 1)
                 {
                     UIDSize = ClassLANRELIX_ISO14443A.UIDSize.SingleLvl;
@@ -111,9 +111,9 @@ namespace WindowsApplication1
             else
             {
                 DataStr2UI = "Response> " + Convert.ToString(RxDataPck[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
-                if (RxNBits > 1)
+                if (RxDataLen > 1)
                 {
-                    DataStr2UI += "Err Data> " + BitConverter.ToString(RxDataPck, 1, RxNBits - 1).Replace("-", "") + "\r\n";
+                    DataStr2UI += "Err Data> " + BitConverter.ToString(RxDataPck, 1, RxDataLen - 1).Replace("-", "") + "\r\n";
                 }
                 RetVal = 0;
             }

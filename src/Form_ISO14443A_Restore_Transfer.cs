@@ -40,7 +40,7 @@ namespace WindowsApplication1
             ushort rx_commkeyword = 0;
             byte[] linkrx_data = new byte[256];
             int linkrx_datalen = 0;
-            byte admit_block_num = 0;
+            byte block_num = 0;
             byte trans_block = 0;
 
             richTextBox_Resp.Text = "";
@@ -49,7 +49,7 @@ namespace WindowsApplication1
             // MaxLength 2 plus PadLeft gives a two-character hex string: "5" becomes "05" and an
             // empty box becomes "00". Any result other than 1 aborts before sending, with no log
             // line.
-            ret = LANRELIX_ISO14443A.ConvertHexStr2Byte(Textbox_BlockNum.Text.PadLeft(2, '0'), ref admit_block_num);
+            ret = LANRELIX_ISO14443A.ConvertHexStr2Byte(Textbox_BlockNum.Text.PadLeft(2, '0'), ref block_num);
             if (ret != 1) return 0;
 
             ret = LANRELIX_ISO14443A.ConvertHexStr2Byte(Textbox_TranBlock.Text.PadLeft(2, '0'), ref trans_block);
@@ -57,9 +57,9 @@ namespace WindowsApplication1
 
 
             // Each block number is a single byte, 0x00 to 0xFF.
-            LANRELIX_ISO14443A.TYPEMIFARECombo_A_Restore_Transfer_CONVTX(admit_block_num, trans_block, ref tx_commkeyword, ref linktx_data, ref linktx_datalen);
+            LANRELIX_ISO14443A.TYPEMIFARECombo_A_Restore_Transfer_CONVTX(block_num, trans_block, ref tx_commkeyword, ref linktx_data, ref linktx_datalen);
 
-            // 3. API command function
+            // API command function
             ret = LANRELIX_ISO14443A.PollingCmd(tx_commkeyword, linktx_data, linktx_datalen, ref rx_commkeyword, ref linkrx_data, ref linkrx_datalen);
             // Any code not listed here adds nothing to the log.
             switch (ret)
@@ -93,7 +93,7 @@ namespace WindowsApplication1
                 return ret;
             }
 
-            // 11. Get RX Response
+            // Get RX Response
             string Resp;
             Resp = "";
             // The first reply byte is the status, and only 0x01 counts as success. Any remaining

@@ -39,11 +39,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16  send_pck = 0;
+            UInt16  tx_cmd = 0;
             Byte[]  tx_data = new Byte[256];
             Int32   tx_data_leng = 0;
 
-            UInt16  recv_buf_size = 0;
+            UInt16  rx_cmd = 0;
             Byte[]  recv_pck = new Byte[256];
             Int32   recv_pck_leng = 0;
 
@@ -71,9 +71,9 @@ namespace WindowsApplication1
             // enum order. Index 0 is "PreviousSetting". The length cast to Byte holds the 50-byte
             // maximum.
             LANRELIX_ISO14443A.TYPESPC_TransparentWithCRC_CONVTX((ClassLANRELIX_ISO14443A.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, DataArray, (Byte)DataArray_leng,
-                                                            ref send_pck, ref tx_data, ref tx_data_leng);
+                                                            ref tx_cmd, ref tx_data, ref tx_data_leng);
 
-            status = LANRELIX_ISO14443A.PollingCmd(send_pck, tx_data, tx_data_leng, ref recv_buf_size, ref recv_pck, ref recv_pck_leng);
+            status = LANRELIX_ISO14443A.PollingCmd(tx_cmd, tx_data, tx_data_leng, ref rx_cmd, ref recv_pck, ref recv_pck_leng);
             // Only these five statuses are logged. Any other non-OK status still returns early,
             // with no log line.
             switch (status)

@@ -33,10 +33,10 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 dataLen = 0;
+            UInt16 txCmd = 0;
             byte[] data = new byte[256];
             int datalength = 0;
-            UInt16 status = 0;
+            UInt16 rxCmd = 0;
             byte[] revdata = new byte[256];
             int revlength = 0;
             int returnResult;
@@ -59,9 +59,9 @@ namespace WindowsApplication1
 
             // The timeout index is cast to TimeOutMode, so the combo item order must match that
             // enum. The length is narrowed to a byte.
-            LANRELIX_ISO14443A.TYPESPC_TransparentWithoutCRC_CONVTX((ClassLANRELIX_ISO14443A.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, RFField, (byte)RFLength, ref dataLen, ref data, ref datalength);
+            LANRELIX_ISO14443A.TYPESPC_TransparentWithoutCRC_CONVTX((ClassLANRELIX_ISO14443A.TimeOutMode)Combobox_TimeoutMode.SelectedIndex, RFField, (byte)RFLength, ref txCmd, ref data, ref datalength);
 
-            returnResult = LANRELIX_ISO14443A.PollingCmd(dataLen, data, datalength, ref status, ref revdata, ref revlength);
+            returnResult = LANRELIX_ISO14443A.PollingCmd(txCmd, data, datalength, ref rxCmd, ref revdata, ref revlength);
             
             switch (returnResult)
             {

@@ -97,7 +97,7 @@ namespace WindowsApplication1
             UInt16 iTxCmd = 0;
             byte[] TypeStdTx_Buf = new byte[256];
             int TypeStdTx_BufLen = 0;
-            UInt16 RxBufLen = 0;
+            UInt16 iRxCmd = 0;
             byte[] RxBuf = new byte[256];           // Rx Buffer
             int RxBufByteLen = 0;
 
@@ -109,7 +109,7 @@ namespace WindowsApplication1
             // To prepare Command Parameter
             LANRELIX_ISO14443A.TYPESTD_A_WakeUp_CONVTX(ref iTxCmd, ref TypeStdTx_Buf, ref TypeStdTx_BufLen);
 
-            int ActiveLoopStatus = LANRELIX_ISO14443A.PollingCmd(iTxCmd, TypeStdTx_Buf, TypeStdTx_BufLen, ref RxBufLen, ref RxBuf, ref RxBufByteLen);
+            int ActiveLoopStatus = LANRELIX_ISO14443A.PollingCmd(iTxCmd, TypeStdTx_Buf, TypeStdTx_BufLen, ref iRxCmd, ref RxBuf, ref RxBufByteLen);
 
             switch (ActiveLoopStatus)
             {
@@ -136,17 +136,17 @@ namespace WindowsApplication1
             int Status;
             if (RxBuf[0] == 0x01)   //OK
             {
-                byte[] UID_Buf = new byte[2];
-                Status = LANRELIX_ISO14443A.TYPESTD_A_WakeUp_CONVRX_OK(RxBuf, RxBufByteLen, ref UID_Buf);
+                byte[] ATQA_Buf = new byte[2];
+                Status = LANRELIX_ISO14443A.TYPESTD_A_WakeUp_CONVRX_OK(RxBuf, RxBufByteLen, ref ATQA_Buf);
                 if (Status == 1)
                 {
                     ClassLANRELIX_ISO14443A.UIDSize UIDSizeResult = ClassLANRELIX_ISO14443A.UIDSize.SingleLvl;
                     byte BitFrameAntiResult = 0;
                     DisplayResp = "Response> 01 - Resp OK\r\n";
                     // The two ATQA bytes, e.g. 0x44 and 0x00, show as "4400".
-                    DisplayResp += "ATQA> " + BitConverter.ToString(UID_Buf, 0, 2).Replace("-", "") + " - ";
+                    DisplayResp += "ATQA> " + BitConverter.ToString(ATQA_Buf, 0, 2).Replace("-", "") + " - ";
 
-                    LANRELIX_ISO14443A.ASTFUNC_CONV_ATQA(UID_Buf, ref UIDSizeResult, ref BitFrameAntiResult);
+                    LANRELIX_ISO14443A.ASTFUNC_CONV_ATQA(ATQA_Buf, ref UIDSizeResult, ref BitFrameAntiResult);
 
                     // Convert UID size
                     DisplayResp += "UIDSize = " + UIDSizeResult.ToString() + " , ";

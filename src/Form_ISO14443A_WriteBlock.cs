@@ -158,17 +158,17 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort txlen = 0;
+            ushort txCmd = 0;
             byte[] txbuff = new byte[256];
             int index = 0;
-            ushort rxlen = 0;
+            ushort rxCmd = 0;
             byte[] rxbuff = new byte[256];
-            int errflg = 0;
+            int rxDataLen = 0;
 			
             int result;
             byte BlockNum = 0;
             // Holds 16 bytes, matching the 32 hex digits the data box accepts.
-            byte[] TmpStr = new byte[16];
+            byte[] BlockData = new byte[16];
             int len = 0;
 			
             richTextBox_Resp.Text = "";
@@ -179,13 +179,13 @@ namespace WindowsApplication1
             if(result != 1)
                 return 0;
             // Unlike the block number, the data is not padded. Only a result of 1 goes on.
-            result = LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_SendBlockData.Text, ref TmpStr, ref len);
+            result = LANRELIX_ISO14443A.ConvertHexStr2ByteArray(Textbox_SendBlockData.Text, ref BlockData, ref len);
             if(result != 1)
                 return 0;
-            LANRELIX_ISO14443A.TYPEMIFARE_A_WriteBlock_CONVTX(BlockNum, TmpStr, ref txlen, ref txbuff, ref index);
+            LANRELIX_ISO14443A.TYPEMIFARE_A_WriteBlock_CONVTX(BlockNum, BlockData, ref txCmd, ref txbuff, ref index);
 			
 			
-            result = LANRELIX_ISO14443A.PollingCmd(txlen, txbuff, index, ref rxlen, ref rxbuff, ref errflg);
+            result = LANRELIX_ISO14443A.PollingCmd(txCmd, txbuff, index, ref rxCmd, ref rxbuff, ref rxDataLen);
             switch(result)
             {
                 case 1:
@@ -223,10 +223,8 @@ namespace WindowsApplication1
             {
                 // Convert.ToString drops the leading zero, so the pad turns 0x0A into "0A".
                 Temp = "Response> "+ Convert.ToString(rxbuff[0],16).ToUpper().PadLeft(2, '0')+ " - Resp Err\r\n";	
-                // errflg is taken as the reply length including the status byte, so errflg 3
-                // prints two data bytes.
-                if( errflg > 1)
-                    Temp += "Err Data> "+BitConverter.ToString( rxbuff, 1, errflg-1).Replace("-","")+ "\r\n";
+                if( rxDataLen > 1)
+                    Temp += "Err Data> "+BitConverter.ToString( rxbuff, 1, rxDataLen-1).Replace("-","")+ "\r\n";
                 result = 0;	
             }
             richTextBox_Resp.Text = Temp;			

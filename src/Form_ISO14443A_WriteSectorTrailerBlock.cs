@@ -25,13 +25,13 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort SndLen = 0;
+            ushort SndCmd = 0;
             Byte[] SndBuffer = new byte[256];
-            int SndBufferOffset = 0;
+            int SndCount = 0;
 
-            ushort RcvLen = 0;
+            ushort RcvCmd = 0;
             Byte[] RcvBuffer = new byte[256];
-            int RcvBufferOffset = 0;
+            int RcvCount = 0;
 
             int rtCode = 0;
 
@@ -46,8 +46,8 @@ namespace WindowsApplication1
             // Four access bytes. With the two 6-byte keys they fill the 16-byte trailer: 6 + 4 + 6
             // = 16.
             byte[] mAccCond = new Byte[4];
-            // mACON is never changed here, so 0 is always passed along with the four mode indexes.
-            byte mACON = (byte)0;
+            // mUserByte is never changed here, so 0 is always passed along with the four mode indexes.
+            byte mUserByte = 0;
 
 
             // 清記錄欄
@@ -90,7 +90,7 @@ namespace WindowsApplication1
                 (byte)this.comboBox_DataBlock0Mode.SelectedIndex,
                 (byte)this.comboBox_DataBlock1Mode.SelectedIndex,
                 (byte)this.comboBox_DataBlock2Mode.SelectedIndex,
-                mACON,
+                mUserByte,
                 ref mAccCond);
 
             //轉成BlockData DataBlock[0]~DataBlock[2],SectorTrailer[3]
@@ -105,10 +105,10 @@ namespace WindowsApplication1
 
 
             // 準備Tx Data
-            LANRELIX_ISO14443A.TYPEMIFARE_A_WriteBlock_CONVTX(mBlkNum, mBlkDat, ref SndLen, ref SndBuffer, ref SndBufferOffset);
+            LANRELIX_ISO14443A.TYPEMIFARE_A_WriteBlock_CONVTX(mBlkNum, mBlkDat, ref SndCmd, ref SndBuffer, ref SndCount);
 
             // 傳送接收處理
-            rtCode = LANRELIX_ISO14443A.PollingCmd(SndLen, SndBuffer, SndBufferOffset, ref RcvLen, ref RcvBuffer, ref RcvBufferOffset);
+            rtCode = LANRELIX_ISO14443A.PollingCmd(SndCmd, SndBuffer, SndCount, ref RcvCmd, ref RcvBuffer, ref RcvCount);
 
 
             switch (rtCode)
@@ -146,10 +146,10 @@ namespace WindowsApplication1
             else
             {
                 ResoinseStr = "Response> " + System.Convert.ToString(RcvBuffer[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
-                // Bytes 1 up to RcvBufferOffset - 1 follow the status byte. An offset of 1 or less
+                // Bytes 1 up to RcvCount - 1 follow the status byte. A count of 1 or less
                 // shows the status alone.
-                if (RcvBufferOffset > 1)
-                    ResoinseStr += "Err Data> " + System.BitConverter.ToString(RcvBuffer, 1, RcvBufferOffset - 1).Replace("-", "") + "\r\n";
+                if (RcvCount > 1)
+                    ResoinseStr += "Err Data> " + System.BitConverter.ToString(RcvBuffer, 1, RcvCount - 1).Replace("-", "") + "\r\n";
                 rtCode = 0;
             }
             this.richTextBox_Resp.Text = ResoinseStr;

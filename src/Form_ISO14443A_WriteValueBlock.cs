@@ -17,13 +17,13 @@ namespace WindowsApplication1
        //-----------------------------------
        public int Run()
        {
-          UInt16 TX_Length;
-          TX_Length = 0;
+          UInt16 TxCmd;
+          TxCmd = 0;
           byte[] TX_Pack = new byte[256];
           int TX_PackLength = 0;
 
-          UInt16 RX_Length;
-          RX_Length = 0;
+          UInt16 RxCmd;
+          RxCmd = 0;
           byte[] RX_Pack = new byte[256];
           int Recv_Length = 0;
           int RetValue;
@@ -32,7 +32,7 @@ namespace WindowsApplication1
           byte BlockNum = 0;
           byte[] SendDataArray = new byte[16];
           byte[] DataArray = new byte[4];
-          byte[] DataArrayMSB = new byte[4];
+          byte[] DataArrayLSB = new byte[4];
 
           int i;
           int Pack_Num = 0;
@@ -53,15 +53,15 @@ namespace WindowsApplication1
                 return 0;
 
              // Byte order is reversed: {0x12,0x34,0x56,0x78} becomes {0x78,0x56,0x34,0x12}. The
-             // decimal branch fills DataArrayMSB directly.
+             // decimal branch fills DataArrayLSB directly.
              for (i = 0; i < 4; i++)
              {
-                DataArrayMSB[i] = DataArray[3 - i];
+                DataArrayLSB[i] = DataArray[3 - i];
              }
           }
           else
           {
-             RetValue = LANRELIX_ISO14443A.ConvertInt32Str2ByteArray(TextBox_DataValueDec.Text, ref DataArrayMSB);
+             RetValue = LANRELIX_ISO14443A.ConvertInt32Str2ByteArray(TextBox_DataValueDec.Text, ref DataArrayLSB);
              if (RetValue != 1)
                 return 0;
           }
@@ -72,11 +72,11 @@ namespace WindowsApplication1
 
           // The 16-byte block is shown before sending, so it stays visible even if communication
           // fails.
-          LANRELIX_ISO14443A.ASTFUNC_CONV_ValueBlock(Address, DataArrayMSB, ref SendDataArray);
+          LANRELIX_ISO14443A.ASTFUNC_CONV_ValueBlock(Address, DataArrayLSB, ref SendDataArray);
           Textbox_SendBlockData.Text = (BitConverter.ToString(SendDataArray, 0, 16)).Replace("-", "");
 
-          LANRELIX_ISO14443A.TYPEMIFARE_A_WriteBlock_CONVTX(BlockNum, SendDataArray, ref TX_Length, ref TX_Pack, ref TX_PackLength);
-          RetValue = LANRELIX_ISO14443A.PollingCmd(TX_Length, TX_Pack, TX_PackLength, ref RX_Length, ref RX_Pack, ref Recv_Length);
+          LANRELIX_ISO14443A.TYPEMIFARE_A_WriteBlock_CONVTX(BlockNum, SendDataArray, ref TxCmd, ref TX_Pack, ref TX_PackLength);
+          RetValue = LANRELIX_ISO14443A.PollingCmd(TxCmd, TX_Pack, TX_PackLength, ref RxCmd, ref RX_Pack, ref Recv_Length);
           // Codes other than these five log nothing but are still returned.
           switch (RetValue)
           {
