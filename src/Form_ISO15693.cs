@@ -564,14 +564,12 @@ namespace WindowsApplication1
                     // 執行指令
                     Type AstCmd_Type;
                     MethodInfo Method_Run;
-                    ParameterInfo[] Method_Param;
 
                     AstCmd_Type = ((ClassAstCmd)Al_AstCmd[i]).FormCmd.GetType();
                     // Every command form, including the blank separator form, must expose a public
                     // parameterless Run that returns an int. Otherwise Method_Run is null and the
-                    // next line throws.
+                    // Invoke line throws.
                     Method_Run = AstCmd_Type.GetMethod("Run");
-                    Method_Param = Method_Run.GetParameters();
 
                     // Run is invoked on the UI thread, so the form does not respond until each
                     // command returns.
@@ -596,11 +594,9 @@ namespace WindowsApplication1
 
             Type AstCmd_Type;
             MethodInfo Method_Run;
-            ParameterInfo[] Method_Param;
             int RET;
             AstCmd_Type = ((ClassAstCmd)Al_AstCmd[vSelectCmd]).FormCmd.GetType();
             Method_Run = AstCmd_Type.GetMethod("Run");
-            Method_Param = Method_Run.GetParameters();
 
             RET = (int)(Method_Run.Invoke(((ClassAstCmd)Al_AstCmd[vSelectCmd]).FormCmd, new Object[] { }));
 
@@ -609,23 +605,22 @@ namespace WindowsApplication1
         private void button_Setup_Click(object sender, System.EventArgs e)
         {
 
-            ushort TXCmd_Length = 0;
+            ushort TXCmdCode = 0;
             byte[] TXCmd = new byte[256];
-            int TXCmd_Timeout = 0;
-            ushort RXData_Length = 0;
+            int TXData_Count = 0;
+            ushort RXCmdCode = 0;
             byte[] RXData = new byte[256];
-            int RXData_BufferSize = 0;
+            int RXData_Count = 0;
             int Ret;
 
             System.Console.WriteLine("15693 Setup --------------------------------------------");
-            // Fills TXCmd, its length and its timeout. The 256-byte buffers are handed over by ref
-            // and may be replaced.
-            this.LANRELIX_ISO15693.TYPECONFIG_Setup_CONVTX(ref TXCmd_Length, ref TXCmd, ref TXCmd_Timeout);
+            // Sets the command code and a payload count of 0.
+            this.LANRELIX_ISO15693.TYPECONFIG_Setup_CONVTX(ref TXCmdCode, ref TXCmd, ref TXData_Count);
 
             // PollingCmd returns 1 on success and 0, -1, -2 or -3 for the failures logged below.
             // Any other value adds nothing to the log.
-            Ret = this.LANRELIX_ISO15693.PollingCmd(TXCmd_Length, TXCmd, TXCmd_Timeout,
-                                  ref RXData_Length, ref RXData, ref RXData_BufferSize);
+            Ret = this.LANRELIX_ISO15693.PollingCmd(TXCmdCode, TXCmd, TXData_Count,
+                                  ref RXCmdCode, ref RXData, ref RXData_Count);
 
             switch (Ret)
             {
@@ -664,13 +659,13 @@ namespace WindowsApplication1
         private void button_Set_ConfigSpeed_Click(object sender, System.EventArgs e)
         {
 
-            ushort vTXCmd_Length = 0;
+            ushort vTXCmdCode = 0;
             byte[] vTXCmd = new byte[256];
-            int vTXCmd_Timeout = 0;
+            int vTXData_Count = 0;
 
-            ushort vRXData_Length = 0;
+            ushort vRXCmdCode = 0;
             byte[] vRXData = new byte[256];
-            int vRXData_BufferSize = 0;
+            int vRXData_Count = 0;
             int RET;
 
             byte dSpeed = 0;
@@ -683,10 +678,10 @@ namespace WindowsApplication1
 
             // dSpeed carries both the TX and RX choices in one byte, as packed by
             // ASTFUNC_CONV_SpeedTXRX.
-            this.LANRELIX_ISO15693.TYPECONFIG_SetSpeed_CONVTX(dSpeed, ref vTXCmd_Length, ref vTXCmd, ref vTXCmd_Timeout);
+            this.LANRELIX_ISO15693.TYPECONFIG_SetSpeed_CONVTX(dSpeed, ref vTXCmdCode, ref vTXCmd, ref vTXData_Count);
 
-            RET = this.LANRELIX_ISO15693.PollingCmd(vTXCmd_Length, vTXCmd, vTXCmd_Timeout,
-                                  ref vRXData_Length, ref vRXData, ref vRXData_BufferSize);
+            RET = this.LANRELIX_ISO15693.PollingCmd(vTXCmdCode, vTXCmd, vTXData_Count,
+                                  ref vRXCmdCode, ref vRXData, ref vRXData_Count);
 
             switch (RET)
             {
@@ -720,20 +715,20 @@ namespace WindowsApplication1
         private void button_Get_ConfigSpeed_Click(object sender, System.EventArgs e)
         {
 
-            ushort vTXCmd_Length = 0;
+            ushort vTXCmdCode = 0;
             byte[] vTXCmd = new byte[256];
-            int vTXCmd_Timeout = 0;
+            int vTXData_Count = 0;
 
-            ushort vRXData_Length = 0;
+            ushort vRXCmdCode = 0;
             byte[] vRXData = new byte[256];
-            int vRXData_BufferSize = 0;
+            int vRXData_Count = 0;
             int RET;
 
 
-            this.LANRELIX_ISO15693.TYPECONFIG_GetSpeed_CONVTX(ref vTXCmd_Length, ref vTXCmd, ref vTXCmd_Timeout);
+            this.LANRELIX_ISO15693.TYPECONFIG_GetSpeed_CONVTX(ref vTXCmdCode, ref vTXCmd, ref vTXData_Count);
 
-            RET = this.LANRELIX_ISO15693.PollingCmd(vTXCmd_Length, vTXCmd, vTXCmd_Timeout,
-                                  ref vRXData_Length, ref vRXData, ref vRXData_BufferSize);
+            RET = this.LANRELIX_ISO15693.PollingCmd(vTXCmdCode, vTXCmd, vTXData_Count,
+                                  ref vRXCmdCode, ref vRXData, ref vRXData_Count);
 
             switch (RET)
             {
@@ -777,8 +772,8 @@ namespace WindowsApplication1
             ClassLANRELIX_ISO15693.SpeedTx eSpdTx = ClassLANRELIX_ISO15693.SpeedTx.Spd_1Out256;
             ClassLANRELIX_ISO15693.SpeedRx eSpdRx = ClassLANRELIX_ISO15693.SpeedRx.Spd_1SubLowRate;
 
-            // vRXData_BufferSize is the value PollingCmd filled in, not the 256-byte array size.
-            RET = this.LANRELIX_ISO15693.TYPECONFIG_GetSpeed_CONVRX_OK(vRXData, vRXData_BufferSize, ref dSpeed);
+            // vRXData_Count is the value PollingCmd filled in, not the 256-byte array size.
+            RET = this.LANRELIX_ISO15693.TYPECONFIG_GetSpeed_CONVRX_OK(vRXData, vRXData_Count, ref dSpeed);
             if (RET != 1)
             {
                 return;

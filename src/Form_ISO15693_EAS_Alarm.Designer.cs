@@ -225,10 +225,10 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            UInt16 SendCnt = new UInt16();
+            UInt16 SendCmd = new UInt16();
             Byte[] SendBuf = new Byte[256];
             int SendLen = 0;
-            UInt16 RecvCnt = new UInt16();
+            UInt16 RecvCmd = new UInt16();
             Byte[] RecvBuf = new Byte[256];
             int RecvLen = 0;
             int Status = 0;
@@ -254,8 +254,8 @@ namespace WindowsApplication1
                 return 0;
             }
             // Request Command
-            LANRELIX_ISO15693.TYPESICCus_EAS_Alarm_CONVTX(Flag, ValueBuffer, ref SendCnt, ref SendBuf, ref SendLen);
-            Status = LANRELIX_ISO15693.PollingCmd(SendCnt, SendBuf, SendLen, ref RecvCnt, ref RecvBuf, ref RecvLen);
+            LANRELIX_ISO15693.TYPESICCus_EAS_Alarm_CONVTX(Flag, ValueBuffer, ref SendCmd, ref SendBuf, ref SendLen);
+            Status = LANRELIX_ISO15693.PollingCmd(SendCmd, SendBuf, SendLen, ref RecvCmd, ref RecvBuf, ref RecvLen);
             switch (Status)
             {
                 case (int)ClassLANRELIX_ISO15693.PollingStaus.Stus_Success:
@@ -283,14 +283,14 @@ namespace WindowsApplication1
             }
             // Show Response
             string StrTemp = "";
-            Byte[] TagID = new Byte[32];
+            Byte[] EASValue = new Byte[32];
             if (RecvBuf[0] == (Byte)ClassLANRELIX_ISO15693.FuncRtnCode.Succ)
             {
-                Status = LANRELIX_ISO15693.TYPESICCus_EAS_Alarm_CONVRX_OK(RecvBuf, RecvLen, ref TagID);
+                Status = LANRELIX_ISO15693.TYPESICCus_EAS_Alarm_CONVRX_OK(RecvBuf, RecvLen, ref EASValue);
                 if (Status == 1)
                 {
                     StrTemp = "Response> 01 - Resp OK\r\n";
-                    StrTemp += "EAS> " + BitConverter.ToString(TagID, 0, 32).Replace("-", "") + "\r\n";
+                    StrTemp += "EAS> " + BitConverter.ToString(EASValue, 0, 32).Replace("-", "") + "\r\n";
                     Status = (int)ClassLANRELIX_ISO15693.PollingStaus.Stus_Success;
                 }
                 else

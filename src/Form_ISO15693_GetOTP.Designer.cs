@@ -27,10 +27,10 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            UInt16 SendCnt = new UInt16();
+            UInt16 SendCmd = new UInt16();
             Byte[] SendBuf = new Byte[256];
             int SendLen = 0;
-            UInt16 RecvCnt = new UInt16();
+            UInt16 RecvCmd = new UInt16();
             Byte[] RecvBuf = new Byte[256];
             int RecvLen = 0;
             int Status = 0;
@@ -56,8 +56,8 @@ namespace WindowsApplication1
                 return 0;
             }
             // Request Command
-            LANRELIX_ISO15693.TYPESICCus_GetOTP_CONVTX(Flag, ValueBuffer, ref SendCnt, ref SendBuf, ref SendLen);
-            Status = LANRELIX_ISO15693.PollingCmd(SendCnt, SendBuf, SendLen, ref RecvCnt, ref RecvBuf, ref RecvLen);
+            LANRELIX_ISO15693.TYPESICCus_GetOTP_CONVTX(Flag, ValueBuffer, ref SendCmd, ref SendBuf, ref SendLen);
+            Status = LANRELIX_ISO15693.PollingCmd(SendCmd, SendBuf, SendLen, ref RecvCmd, ref RecvBuf, ref RecvLen);
             switch (Status)
             {
                 case (int)ClassLANRELIX_ISO15693.PollingStaus.Stus_Success:

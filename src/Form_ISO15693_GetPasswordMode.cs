@@ -33,11 +33,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 Dcmd_Len = 0;
+            UInt16 Dcmd_Code = 0;
             Byte[] Dcmd = new Byte[256];
             int    Dcmd_Index = 0;
 
-            UInt16 Dresp_Len = 0;
+            UInt16 Dresp_Code = 0;
             Byte[] Dresp = new Byte[256];
             int    Dresp_Index = 0;
 
@@ -84,12 +84,12 @@ namespace WindowsApplication1
             // 2. Get Dcmd
             LANRELIX_ISO15693.TYPESICCus_GetPasswordMode_CONVTX(
                 OptFlag, SendUID,
-                ref Dcmd_Len, ref Dcmd, ref Dcmd_Index);
+                ref Dcmd_Code, ref Dcmd, ref Dcmd_Index);
 
             // 3. Transmit
             nRet = LANRELIX_ISO15693.PollingCmd(
-                Dcmd_Len, Dcmd, Dcmd_Index,
-                ref Dresp_Len, ref Dresp, ref Dresp_Index);
+                Dcmd_Code, Dcmd, Dcmd_Index,
+                ref Dresp_Code, ref Dresp, ref Dresp_Index);
             // A code not listed here adds no log line, but the check below still returns it.
             switch (nRet)
             {
@@ -110,7 +110,7 @@ namespace WindowsApplication1
                     break;
             } // switch (nRet)
             // Move the caret to the end so the log shows its newest line.
-            LANRELIX_ISO15693.TextBoxLog.SelectionStart = (int)LANRELIX_ISO15693.TextBoxLog.Text.Length;
+            LANRELIX_ISO15693.TextBoxLog.SelectionStart = LANRELIX_ISO15693.TextBoxLog.Text.Length;
             LANRELIX_ISO15693.TextBoxLog.ScrollToCaret();
             LANRELIX_ISO15693.TextBoxLog.Refresh();
             
@@ -156,7 +156,7 @@ namespace WindowsApplication1
                 // hex digits.
                 if (Dresp_Index > 1)
                 {
-                    sResp += "Err Data> " + BitConverter.ToString(Dresp, 1, (int)(Dresp_Index - 1)).Replace("-", "") + "\r\n";
+                    sResp += "Err Data> " + BitConverter.ToString(Dresp, 1, Dresp_Index - 1).Replace("-", "") + "\r\n";
                 } // if (Dresp_Index > 1)
                 nRet = (int)ClassLANRELIX_ISO15693.RetEnum.CommunRetError;
             } // else

@@ -32,11 +32,11 @@ namespace WindowsApplication1
         //---------------------------------------------------------------
         public int Run()
         {
-            UInt16 Tx_LEN = 0;
+            UInt16 Tx_CmdCode = 0;
             byte[] Tx_FrameBuff = new byte[256];
             int Tx_FrameLen = 0;
 
-            UInt16 Rx_LEN = 0;
+            UInt16 Rx_CmdCode = 0;
             byte[] Rx_FrameBuff = new byte[256];
             int Rx_FrameLen = 0;
 
@@ -67,9 +67,9 @@ namespace WindowsApplication1
             //------------------
             //make Request_Flag
             //------------------
-            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode((bool)Checkbox_RFU_Flag.Checked,
-                                                        (bool)Checkbox_Option_Flag.Checked,
-                                                        (bool)Checkbox_ProtoExtFlag.Checked,
+            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked,
+                                                        Checkbox_Option_Flag.Checked,
+                                                        Checkbox_ProtoExtFlag.Checked,
                                                         (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex,
                                                         ref Send_Flag);
 
@@ -91,11 +91,11 @@ namespace WindowsApplication1
 
             LANRELIX_ISO15693.TYPESTD_GetSystemInfomation_CONVTX(Send_Flag,
                                       Send_UID,
-                                      ref Tx_LEN, ref Tx_FrameBuff, ref Tx_FrameLen);
+                                      ref Tx_CmdCode, ref Tx_FrameBuff, ref Tx_FrameLen);
 
 
-            Result = LANRELIX_ISO15693.PollingCmd(Tx_LEN, Tx_FrameBuff, Tx_FrameLen,
-                                     ref Rx_LEN, ref Rx_FrameBuff, ref Rx_FrameLen);
+            Result = LANRELIX_ISO15693.PollingCmd(Tx_CmdCode, Tx_FrameBuff, Tx_FrameLen,
+                                     ref Rx_CmdCode, ref Rx_FrameBuff, ref Rx_FrameLen);
 
             switch (Result)
             {
@@ -131,7 +131,7 @@ namespace WindowsApplication1
             // error code followed by the rest of the frame.
             if (Rx_FrameBuff[0] == 1)
             {
-                byte Inventory_Flag;
+                byte Info_Flag;
                 byte[] F_UID;
                 byte DSFID;
                 byte AFI;
@@ -140,7 +140,7 @@ namespace WindowsApplication1
 
 
 
-                Inventory_Flag = 0;
+                Info_Flag = 0;
                 F_UID = new byte[8];
                 DSFID = 0;
                 AFI = 0;
@@ -153,7 +153,7 @@ namespace WindowsApplication1
 
                 Result = LANRELIX_ISO15693.TYPESTD_GetSystemInfomation_CONVRX_OK(Rx_FrameBuff,
                                                           Rx_FrameLen,
-                                                          ref Inventory_Flag,
+                                                          ref Info_Flag,
                                                           ref F_UID,
                                                           ref DSFID,
                                                           ref AFI,
@@ -166,17 +166,17 @@ namespace WindowsApplication1
 
                     // Bytes are shown as two upper-case hex digits, so 0x0A becomes "a", then "A",
                     // then "0A".
-                    PollingStr += "InfoFlag> " + Convert.ToString(Inventory_Flag, 16).ToUpper().PadLeft(2, '0') + " - ";
+                    PollingStr += "InfoFlag> " + Convert.ToString(Info_Flag, 16).ToUpper().PadLeft(2, '0') + " - ";
                     // Each InfoFlag bit announces one optional field: 0x01 DSFID, 0x02 AFI, 0x04
                     // VICC memory size, 0x08 IC reference. For example, 0x05 names DSFID and
                     // VICCmemSize, and only those two value lines are printed below.
-                    if ((Inventory_Flag & 0x01) != 0)
+                    if ((Info_Flag & 0x01) != 0)
                         PollingStr += "DSFID ";
-                    if ((Inventory_Flag & 0x02) != 0)
+                    if ((Info_Flag & 0x02) != 0)
                         PollingStr += "AFI ";
-                    if ((Inventory_Flag & 0x04) != 0)
+                    if ((Info_Flag & 0x04) != 0)
                         PollingStr += "VICCmemSize ";
-                    if ((Inventory_Flag & 0x08) != 0)
+                    if ((Info_Flag & 0x08) != 0)
                         PollingStr += "ICRef ";
                     PollingStr += "\r\n";
 
@@ -196,11 +196,11 @@ namespace WindowsApplication1
 
 
 
-                    if ((Inventory_Flag & 0x01) != 0)
+                    if ((Info_Flag & 0x01) != 0)
                         PollingStr += "DSFID> " + Convert.ToString(DSFID, 16).ToUpper().PadLeft(2, '0') + "\r\n";
-                    if ((Inventory_Flag & 0x02) != 0)
+                    if ((Info_Flag & 0x02) != 0)
                         PollingStr += "AFI> " + Convert.ToString(AFI, 16).ToUpper().PadLeft(2, '0') + "\r\n";
-                    if ((Inventory_Flag & 0x04) != 0)
+                    if ((Info_Flag & 0x04) != 0)
                     {
                         byte F_BlockSize = 0;
                         byte F_NumOfBlocks = 0;
@@ -218,7 +218,7 @@ namespace WindowsApplication1
                         PollingStr += "\r\n";
 
                     }
-                    if ((Inventory_Flag & 0x08) != 0)
+                    if ((Info_Flag & 0x08) != 0)
                         PollingStr += "ICRef> " + Convert.ToString(ICRef, 16).ToUpper().PadLeft(2, '0') + "\r\n";
 
                     Result = 1;

@@ -23,11 +23,11 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            UInt16 cmdCF_len = 0;
+            UInt16 cmdCF_code = 0;
             Byte[] cmdCF_dat = new Byte[256];
             int cmdCF_dat_len = 0;
 
-            UInt16 respCF_len = 0;
+            UInt16 respCF_code = 0;
             Byte[] respCF_dat = new Byte[256];
             int respCF_dat_len = 0;
 
@@ -46,10 +46,10 @@ namespace WindowsApplication1
             richTextBox_Resp.Refresh();
 
             // get the value of INV mode
-            LANRELIX_ISO15693.ASTFUNC_CONV_InventoryMode((bool)Checkbox_RFU_Flag.Checked,
-                                                    (bool)Checkbox_Option_Flag.Checked,
-                                                    (bool)Checkbox_ProtoExtFlag.Checked,
-                                                    (bool)Checkbox_AFI.Checked,
+            LANRELIX_ISO15693.ASTFUNC_CONV_InventoryMode(Checkbox_RFU_Flag.Checked,
+                                                    Checkbox_Option_Flag.Checked,
+                                                    Checkbox_ProtoExtFlag.Checked,
+                                                    Checkbox_AFI.Checked,
                                                     ref InvMode);
 
             // resolve the AFI Value            
@@ -93,10 +93,10 @@ namespace WindowsApplication1
                                                         AFIvalue,
                                                         MaskLen,
                                                         MaskValue,
-                                                        ref cmdCF_len, ref cmdCF_dat, ref cmdCF_dat_len);
+                                                        ref cmdCF_code, ref cmdCF_dat, ref cmdCF_dat_len);
 
             // send cmd & show response
-            status = LANRELIX_ISO15693.PollingCmd(cmdCF_len, cmdCF_dat, cmdCF_dat_len, ref respCF_len, ref respCF_dat, ref respCF_dat_len);
+            status = LANRELIX_ISO15693.PollingCmd(cmdCF_code, cmdCF_dat, cmdCF_dat_len, ref respCF_code, ref respCF_dat, ref respCF_dat_len);
             switch (status)
             {
                 case 1: LANRELIX_ISO15693.TextBoxLog.Text += "Complete Communicate!\r\n"; break;

@@ -25,11 +25,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 TXDataLen = 0;
+            UInt16 TXCmdCode = 0;
             byte[] TX = new byte[256];
 
             Int32 TXpckLen = 0;
-            UInt16 RXStatus = 0;
+            UInt16 RXCmdCode = 0;
             byte[] RX = new byte[256];
             Int32 RXpckLen = 0;
 
@@ -94,10 +94,10 @@ namespace WindowsApplication1
 
 
             // Create TX bytes array
-            LANRELIX_ISO15693.TYPESTD_Inventory1Slot_CONVTX(Flag, AFI, MaskLen, MaskValue, ref TXDataLen, ref TX, ref TXpckLen);
+            LANRELIX_ISO15693.TYPESTD_Inventory1Slot_CONVTX(Flag, AFI, MaskLen, MaskValue, ref TXCmdCode, ref TX, ref TXpckLen);
 
             // Performance Command
-            TYPESTD_CHK = LANRELIX_ISO15693.PollingCmd(TXDataLen, TX, TXpckLen, ref RXStatus, ref RX, ref RXpckLen);
+            TYPESTD_CHK = LANRELIX_ISO15693.PollingCmd(TXCmdCode, TX, TXpckLen, ref RXCmdCode, ref RX, ref RXpckLen);
             switch (TYPESTD_CHK)
             {
                 case 1:

@@ -25,10 +25,10 @@ public class Form_ISO15693_Kill : Form
     /// </summary>
     public int Run()
     {
-        UInt16 TxLen = 0;
+        UInt16 TxCmdCode = 0;
         byte[] TxBuff = new Byte[256];
         int TxBuffLen = 0;
-        UInt16 RxLen = 0;
+        UInt16 RxCmdCode = 0;
         byte[] RxBuff = new Byte[256];
         int RxBuffLen = 0;
 
@@ -70,10 +70,10 @@ public class Form_ISO15693_Kill : Form
         else if (result == -1) return 0;
 
         //// Build TxPck
-        LANRELIX_ISO15693.TYPESICCus_Kill_CONVTX(cmdOpt, str_UID, str_KILLCODE, ref TxLen, ref TxBuff, ref TxBuffLen);
+        LANRELIX_ISO15693.TYPESICCus_Kill_CONVTX(cmdOpt, str_UID, str_KILLCODE, ref TxCmdCode, ref TxBuff, ref TxBuffLen);
 
         //// Polling Data
-        result = LANRELIX_ISO15693.PollingCmd(TxLen, TxBuff, TxBuffLen, ref RxLen, ref RxBuff, ref RxBuffLen);
+        result = LANRELIX_ISO15693.PollingCmd(TxCmdCode, TxBuff, TxBuffLen, ref RxCmdCode, ref RxBuff, ref RxBuffLen);
 
         //// Check Result
         switch (result)

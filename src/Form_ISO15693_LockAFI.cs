@@ -239,7 +239,7 @@ namespace WindowsApplication1
             ushort rx_commkeyword = 0;
             byte[] linkrx_data = new byte[256];
             int linkrx_datalen = 0;
-            byte cmd_code = 0;
+            byte req_flag = 0;
 
             byte[] uid = new byte[8];
             int uidlen = 0;
@@ -255,7 +255,7 @@ namespace WindowsApplication1
             }
 
             // The cast relies on the combo items being in the same order as OperationMode.
-            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex, ref cmd_code);
+            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex, ref req_flag);
 
             // The UID is parsed in every mode. A result of 0 or -1 aborts before sending, with no
             // log line, so the reply box stays empty.
@@ -270,7 +270,7 @@ namespace WindowsApplication1
             }
 
 
-            LANRELIX_ISO15693.TYPESTD_LockAFI_CONVTX(cmd_code, uid, ref tx_commkeyword, ref linktx_data, ref linktx_datalen);
+            LANRELIX_ISO15693.TYPESTD_LockAFI_CONVTX(req_flag, uid, ref tx_commkeyword, ref linktx_data, ref linktx_datalen);
 
             // 3. API command function
             ret = LANRELIX_ISO15693.PollingCmd(tx_commkeyword, linktx_data, linktx_datalen, ref rx_commkeyword, ref linkrx_data, ref linkrx_datalen);

@@ -250,10 +250,10 @@ public class Form_ISO15693_LockBlock : Form
     /// </summary>
     public int Run()
     {
-        UInt16 TxLen = 0;
+        UInt16 TxCmdCode = 0;
         byte[] TxBuff = new Byte[256];
         int TxBuffLen = 0;
-        UInt16 RxLen = 0;
+        UInt16 RxCmdCode = 0;
         byte[] RxBuff = new Byte[256];
         int RxBuffLen = 0;
 
@@ -296,10 +296,10 @@ public class Form_ISO15693_LockBlock : Form
         if (result != 1) return 0;
         
         //// Build TxPck
-        LANRELIX_ISO15693.TYPESTD_LockBlock_CONVTX(cmdOpt, str_UID, str_BlockAddr, ref TxLen, ref TxBuff, ref TxBuffLen);
+        LANRELIX_ISO15693.TYPESTD_LockBlock_CONVTX(cmdOpt, str_UID, str_BlockAddr, ref TxCmdCode, ref TxBuff, ref TxBuffLen);
         
         //// Polling Data
-        result = LANRELIX_ISO15693.PollingCmd(TxLen, TxBuff, TxBuffLen, ref RxLen, ref RxBuff, ref RxBuffLen);
+        result = LANRELIX_ISO15693.PollingCmd(TxCmdCode, TxBuff, TxBuffLen, ref RxCmdCode, ref RxBuff, ref RxBuffLen);
 
         //// Check Result
         switch (result)

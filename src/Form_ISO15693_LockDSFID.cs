@@ -22,7 +22,7 @@ namespace WindowsApplication1
             UInt16 TxCode = 0;
             byte[] TxData = new byte[256];
             int TxLen = 0;
-            UInt16 RetStatus = 0;
+            UInt16 RxCode = 0;
             byte[] RxData = new byte[256];
             int RxLen = 0;
             int InvFuncRet;
@@ -50,11 +50,11 @@ namespace WindowsApplication1
             //UID Value
             InvFuncRet = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref u8UIDArray, ref RealLen);
             if (InvFuncRet == 0) { return 0; }// 0 = data format not correct  
-            if (InvFuncRet == -1) { return 0; }// -1 = user cancel...      
+            if (InvFuncRet == -1) { return 0; }// -1 = odd length      
             LANRELIX_ISO15693.TYPESTD_LockDSFID_CONVTX(NonInventoryMode,
                             u8UIDArray,
                             ref TxCode, ref TxData, ref TxLen);
-            InvFuncRet = LANRELIX_ISO15693.PollingCmd(TxCode, TxData, TxLen, ref RetStatus, ref RxData, ref RxLen);
+            InvFuncRet = LANRELIX_ISO15693.PollingCmd(TxCode, TxData, TxLen, ref RxCode, ref RxData, ref RxLen);
             switch (InvFuncRet)
             {
                 case OprationState.OprationComplete:

@@ -23,18 +23,18 @@ namespace WindowsApplication1
         public int Run()
         {
             // 宣告 Send 與 Receive 所需的部份字串陣列 與 資料長度變數.
-            ushort TxDataPckLen = 0x0000;
+            ushort TxCmdCode = 0x0000;
             byte[] TxDataPck = new byte[256] ;
-            int TxNBits = 0x0000;
-            ushort RxDataPckLen = 0x0000;
+            int TxCount = 0x0000;
+            ushort RxCmdCode = 0x0000;
             byte[] RxDataPck = new byte[256];
-            int RxNBits = 0;
+            int RxCount = 0;
 
 
             // 宣告 ISO15693 LockEAS Cmd 所需的部份字串陣列 與 資料長度.
             byte ISO15693_Flag = 0x00;
             byte[] ISO15693_UID = new byte[8];
-            int UID_BitSize = 0x00;
+            int UID_Len = 0x00;
             
             // 宣告 函式執行時 回傳的變數
             int RetVal;
@@ -60,23 +60,23 @@ namespace WindowsApplication1
 
             // 把使用者輸入的 UID 字串，轉成 Byte Array 的格式.
             // 另外有做錯誤偵測.
-            RetVal = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref ISO15693_UID, ref UID_BitSize);
-            if (RetVal == 0) // byte.TryParse fail.
+            RetVal = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref ISO15693_UID, ref UID_Len);
+            if (RetVal == 0) // non-hex text
             {
                 return (0);
             }
-            else if (RetVal == -1) // Wrong Char Detect .
+            else if (RetVal == -1) // odd number of digits
             {
                 return (0);
             }
             
             // 根據使用者介面的輸入，建立 ISO15693 LockEAS Command形式 與 Data 值.
-            LANRELIX_ISO15693.TYPESICCus_LockEAS_CONVTX(ISO15693_Flag, ISO15693_UID, ref TxDataPckLen, ref TxDataPck, ref TxNBits);
+            LANRELIX_ISO15693.TYPESICCus_LockEAS_CONVTX(ISO15693_Flag, ISO15693_UID, ref TxCmdCode, ref TxDataPck, ref TxCount);
 
 
             // 將剛剛建立好的 ISO15693 LockEAS 格式命令 送出，並接收到 Response 字串陣列.
             // 也錄下傳送 與 接收 資料的長度
-            RetVal = LANRELIX_ISO15693.PollingCmd(TxDataPckLen, TxDataPck, TxNBits, ref RxDataPckLen, ref RxDataPck, ref RxNBits);
+            RetVal = LANRELIX_ISO15693.PollingCmd(TxCmdCode, TxDataPck, TxCount, ref RxCmdCode, ref RxDataPck, ref RxCount);
             
             // 根據收送的過程，訂出 log string.
             switch(RetVal)
@@ -117,9 +117,9 @@ namespace WindowsApplication1
             else
             {
                 DataStr2UI = "Response> " + Convert.ToString(RxDataPck[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
-                if (RxNBits > 1)
+                if (RxCount > 1)
                 {
-                    DataStr2UI += "Err Data> " + BitConverter.ToString(RxDataPck, 1, RxNBits - 1).Replace("-", "") + "\r\n";
+                    DataStr2UI += "Err Data> " + BitConverter.ToString(RxDataPck, 1, RxCount - 1).Replace("-", "") + "\r\n";
                 }
                 RetVal = 0;
             }

@@ -16,11 +16,11 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            UInt16 m_rTxBuffLen = 0;
+            UInt16 m_rTxCmdCode = 0;
             byte[] m_rTxBuff = new byte[256];
             int m_rTxPackLen = 0;
 
-            UInt16 m_rRxBuffLen = 0;
+            UInt16 m_rRxCmdCode = 0;
             byte[] m_rRxBuff = new byte[256];
             int m_rRxPackLen = 0;
 
@@ -54,28 +54,28 @@ namespace WindowsApplication1
 
             // The list index is shifted by one: "Password 0" sends PasswordAddr 1, "Password 1"
             // sends 2, and "Kill Code" sends 3.
-            LANRELIX_ISO15693.TYPESICCus_LockPassword_CONVTX(tmpOptFlag, tmpSendUID, (ClassLANRELIX_ISO15693.PasswordAddr)(ComboBox_SelectPWDaddr.SelectedIndex + 1), ref m_rTxBuffLen, ref m_rTxBuff, ref m_rTxPackLen);
+            LANRELIX_ISO15693.TYPESICCus_LockPassword_CONVTX(tmpOptFlag, tmpSendUID, (ClassLANRELIX_ISO15693.PasswordAddr)(ComboBox_SelectPWDaddr.SelectedIndex + 1), ref m_rTxCmdCode, ref m_rTxBuff, ref m_rTxPackLen);
 
-            RetVal = LANRELIX_ISO15693.PollingCmd(m_rTxBuffLen, m_rTxBuff, m_rTxPackLen, ref m_rRxBuffLen, ref m_rRxBuff, ref m_rRxPackLen);
+            RetVal = LANRELIX_ISO15693.PollingCmd(m_rTxCmdCode, m_rTxBuff, m_rTxPackLen, ref m_rRxCmdCode, ref m_rRxBuff, ref m_rRxPackLen);
             switch (RetVal)
             {
-                case (int)1:
+                case 1:
                     LANRELIX_ISO15693.TextBoxLog.Text += "Complete Communicate!\r\n";
                     break;
 
-                case (int)0:
+                case 0:
                     LANRELIX_ISO15693.TextBoxLog.Text += "Can not Communicate!\r\n";
                     break;
 
-                case (int)-1:
+                case -1:
                     LANRELIX_ISO15693.TextBoxLog.Text += "No RX response!\r\n";
                     break;
 
-                case (int)-2:
+                case -2:
                     LANRELIX_ISO15693.TextBoxLog.Text += "\r\nTX Data Pck not correct!\r\n";
                     break;
 
-                case (int)-3:
+                case -3:
                     LANRELIX_ISO15693.TextBoxLog.Text += "RX Data Pck not correct!\r\n";
                     break;
                 default:

@@ -19,12 +19,12 @@ namespace WindowsApplication1
 		public int Run()
 		{
 			//Tx Process Data
-			UInt16 SndLen = 0;
+			UInt16 SndCmdCode = 0;
 			byte[] SndCmd = new byte[256];
 			int SndCmdLen = 0;
 
 			//Rx Process Data
-			UInt16 RcvLen = 0;
+			UInt16 RcvCmdCode = 0;
 			byte[] RcvData = new byte[256];
 			int RcvStsLen = 0;
 			int RetStatus;
@@ -63,18 +63,18 @@ namespace WindowsApplication1
 			LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode (Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, ((ClassLANRELIX_ISO15693.OperationMode)(ComboBox_OptMode.SelectedIndex)), ref TmpFlags);
 
 			//Transfer UID String to Byte Array
-			ConvLen = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref TxLANRELIX_UID, ref ConvLen);
-			// An empty or bad UID returns 0 before anything is sent, the same value PollingCmd
+			RetStatus = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref TxLANRELIX_UID, ref ConvLen);
+			// A non-hex or odd-length UID returns 0 before anything is sent, the same value PollingCmd
 			// gives for "Can not Communicate".
-			if ((ConvLen == 0)) {
+			if ((RetStatus == 0)) {
 				return 0;
-			} else if ((ConvLen == -1)) {
+			} else if ((RetStatus == -1)) {
 				return 0;
 			}
 
-			LANRELIX_ISO15693.TYPESICCus_LockPasswordMode_CONVTX(TmpFlags, TxLANRELIX_UID, ref SndLen, ref SndCmd, ref SndCmdLen);
+			LANRELIX_ISO15693.TYPESICCus_LockPasswordMode_CONVTX(TmpFlags, TxLANRELIX_UID, ref SndCmdCode, ref SndCmd, ref SndCmdLen);
 
-			RetStatus = LANRELIX_ISO15693.PollingCmd(SndLen, SndCmd, SndCmdLen, ref RcvLen, ref RcvData, ref RcvStsLen);
+			RetStatus = LANRELIX_ISO15693.PollingCmd(SndCmdCode, SndCmd, SndCmdLen, ref RcvCmdCode, ref RcvData, ref RcvStsLen);
 			switch (RetStatus) {
 				case 1:
 					LANRELIX_ISO15693.TextBoxLog.Text += "Complete Communicate!\r\n";

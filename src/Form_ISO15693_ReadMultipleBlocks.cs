@@ -74,14 +74,14 @@ namespace WindowsApplication1 {
             //===========================
             LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked, Checkbox_Option_Flag.Checked, Checkbox_ProtoExtFlag.Checked, (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex, ref Opt_mode);
 
-            // The UID is converted in every mode. A bad or over-long hex string stops Run with 0
+            // The UID is converted in every mode. A non-hex or odd-length string stops Run with 0
             // before anything is sent, and nothing is logged.
             retval = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref Send_UID, ref SendUID_len);
             if (retval == 0)//Error
             {
                 return 0;
             }
-            else if (retval == -1)//OK but too long
+            else if (retval == -1)//odd length
             {
                 return 0;
             }
@@ -108,10 +108,7 @@ namespace WindowsApplication1 {
 			//===============================
 			retval = LANRELIX_ISO15693.PollingCmd( TX_Header, TX_Data, TX_DataLen, ref RX_RetCode, ref RX_Data, ref RX_DataLen);
 
-            int pollstatus;
-            pollstatus = retval;
-
-            switch (pollstatus)
+            switch (retval)
             {
                 case 1:
                     LANRELIX_ISO15693.TextBoxLog.Text += "Complete Communicate!\r\n";
@@ -163,13 +160,13 @@ namespace WindowsApplication1 {
                     richTextBox_Resp.Refresh();
                     return 0;
 				}
-                SubPck_ReadMultipleBlocks[] ReadMultipleBlocks_Sub_Err;
+                SubPck_ReadMultipleBlocks[] ReadMultipleBlocks_Sub;
                 // Room for up to 32 parsed blocks. Only the first validsub_num entries are filled
                 // and shown.
-                ReadMultipleBlocks_Sub_Err = new SubPck_ReadMultipleBlocks[32];
+                ReadMultipleBlocks_Sub = new SubPck_ReadMultipleBlocks[32];
                 for (int idx = 0; idx < 32; idx++)
                 {
-                    ReadMultipleBlocks_Sub_Err[idx] = new SubPck_ReadMultipleBlocks();
+                    ReadMultipleBlocks_Sub[idx] = new SubPck_ReadMultipleBlocks();
                 }
 
                 bool haveblocksecurity = new bool();
@@ -177,7 +174,7 @@ namespace WindowsApplication1 {
 
                 // Opt_mode goes to the parser, which reports in haveblocksecurity whether each
                 // block carries a security byte.
-                retval = LANRELIX_ISO15693.TYPESTD_ReadMultipleBlocks_CONVRX_OK(Opt_mode, (byte)temp_blocksize, RX_Data, RX_DataLen, ref haveblocksecurity, ref ReadMultipleBlocks_Sub_Err, ref validsub_num);
+                retval = LANRELIX_ISO15693.TYPESTD_ReadMultipleBlocks_CONVRX_OK(Opt_mode, temp_blocksize, RX_Data, RX_DataLen, ref haveblocksecurity, ref ReadMultipleBlocks_Sub, ref validsub_num);
 
                 if (retval == 1)//OK
                 {
@@ -195,10 +192,10 @@ namespace WindowsApplication1 {
                         responseInformation += "order " + sub_idx.ToString() + "\r\n";
                         if (haveblocksecurity == true)
                         {
-                            responseInformation += "Block Security> " + System.Convert.ToString(ReadMultipleBlocks_Sub_Err[sub_idx].BlockSecurity, 16).ToUpper().PadLeft(2, '0');
+                            responseInformation += "Block Security> " + System.Convert.ToString(ReadMultipleBlocks_Sub[sub_idx].BlockSecurity, 16).ToUpper().PadLeft(2, '0');
                             // Only bit 0 of the block security status is shown as locked or not
                             // locked.
-                            if ((ReadMultipleBlocks_Sub_Err[sub_idx].BlockSecurity & 0x01) != 0)
+                            if ((ReadMultipleBlocks_Sub[sub_idx].BlockSecurity & 0x01) != 0)
                             {
                                 responseInformation += " - Lock\r\n";
                             }
@@ -209,7 +206,7 @@ namespace WindowsApplication1 {
                         }
                         // Block data is shown as hex without separators, for example bytes 0A 1B
                         // 2C 3D become "0A1B2C3D".
-                        responseInformation += "Block Data> " + BitConverter.ToString(ReadMultipleBlocks_Sub_Err[sub_idx].BlockData, 0, ReadMultipleBlocks_Sub_Err[sub_idx].BlockDataLen).Replace("-", "") + "\r\n";
+                        responseInformation += "Block Data> " + BitConverter.ToString(ReadMultipleBlocks_Sub[sub_idx].BlockData, 0, ReadMultipleBlocks_Sub[sub_idx].BlockDataLen).Replace("-", "") + "\r\n";
                     }
 
 					// General function return 1 = Success

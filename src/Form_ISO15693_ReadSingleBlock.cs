@@ -22,7 +22,7 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort TX_length = 0, RX_length = 0;
+            ushort TX_CmdCode = 0, RX_CmdCode = 0;
             byte[] TX = new byte[256];
             byte[] RX = new byte[256];
             int TX_Len = 0, RX_Len = 0;
@@ -67,9 +67,9 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            LANRELIX_ISO15693.TYPESTD_ReadSingleBlock_CONVTX(sendOptmode, SendUID, sendBlkAddr, ref TX_length, ref TX, ref TX_Len);
+            LANRELIX_ISO15693.TYPESTD_ReadSingleBlock_CONVTX(sendOptmode, SendUID, sendBlkAddr, ref TX_CmdCode, ref TX, ref TX_Len);
 
-            result = LANRELIX_ISO15693.PollingCmd(TX_length, TX, TX_Len, ref RX_length, ref RX, ref RX_Len);
+            result = LANRELIX_ISO15693.PollingCmd(TX_CmdCode, TX, TX_Len, ref RX_CmdCode, ref RX, ref RX_Len);
 
             switch (result)
             {
@@ -134,7 +134,7 @@ namespace WindowsApplication1
                     }
                     // Only data_length bytes of the 8-byte buffer are shown, e.g. 4 bytes give
                     // "12345678".
-                    record_string += "Block Data> " + BitConverter.ToString((byte[])data, 0, (int)data_length).Replace("-", "") + "\r\n";
+                    record_string += "Block Data> " + BitConverter.ToString(data, 0, (int)data_length).Replace("-", "") + "\r\n";
                     result = 1;
                 }
                 else
@@ -150,7 +150,7 @@ namespace WindowsApplication1
 
                 if (RX_Len > 1)
                 {
-                    record_string += "Err Data> " + BitConverter.ToString((byte[])RX, 1, RX_Len - 1).Replace("-", "") + "\r\n";
+                    record_string += "Err Data> " + BitConverter.ToString(RX, 1, RX_Len - 1).Replace("-", "") + "\r\n";
                 }
                 result = 0;
             }

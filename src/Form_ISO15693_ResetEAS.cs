@@ -28,10 +28,10 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            UInt16 dataLen = 0;
+            UInt16 txCmdCode = 0;
             byte[] data = new byte[256];
             int datalength = 0;
-            UInt16 status = 0;
+            UInt16 rxCmdCode = 0;
             byte[] revdata = new byte[256];
             int revlength = 0;
             int returnResult;
@@ -62,9 +62,9 @@ namespace WindowsApplication1
                     return 0;
                 }
 
-            LANRELIX_ISO15693.TYPESICCus_ResetEAS_CONVTX(ReqFlag, UID, ref dataLen, ref data, ref datalength);
+            LANRELIX_ISO15693.TYPESICCus_ResetEAS_CONVTX(ReqFlag, UID, ref txCmdCode, ref data, ref datalength);
 
-            returnResult = LANRELIX_ISO15693.PollingCmd(dataLen, data, datalength, ref status, ref revdata, ref revlength);
+            returnResult = LANRELIX_ISO15693.PollingCmd(txCmdCode, data, datalength, ref rxCmdCode, ref revdata, ref revlength);
 
             switch (returnResult)
             {

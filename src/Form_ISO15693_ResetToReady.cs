@@ -24,11 +24,11 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            ushort TX_RF_Frame_Length = 0;
+            ushort TX_RF_CmdCode = 0;
             byte[] TX_RF_Frame = new byte[256];
             int i32TX_Frame_length = 0;
 
-            ushort RX_RF_Frame_Length = 0;
+            ushort RX_RF_CmdCode = 0;
             byte[] RX_RF_Frame = new byte[256];
             int i32RX_Frame_length = 0;
             int i32Message;
@@ -68,10 +68,10 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            LANRELIX_ISO15693.TYPESTD_ResetToReady_CONVTX(byCMD_Option_Flag, byUID, ref TX_RF_Frame_Length, ref TX_RF_Frame, ref i32TX_Frame_length);
+            LANRELIX_ISO15693.TYPESTD_ResetToReady_CONVTX(byCMD_Option_Flag, byUID, ref TX_RF_CmdCode, ref TX_RF_Frame, ref i32TX_Frame_length);
 
             //Operate RD220
-            i32Message = LANRELIX_ISO15693.PollingCmd(TX_RF_Frame_Length, TX_RF_Frame, i32TX_Frame_length, ref RX_RF_Frame_Length, ref RX_RF_Frame, ref i32RX_Frame_length);
+            i32Message = LANRELIX_ISO15693.PollingCmd(TX_RF_CmdCode, TX_RF_Frame, i32TX_Frame_length, ref RX_RF_CmdCode, ref RX_RF_Frame, ref i32RX_Frame_length);
 
             switch (i32Message)
             {

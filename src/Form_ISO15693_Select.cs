@@ -25,11 +25,11 @@ namespace WindowsApplication1
 
         public int Run()
         {      
-            UInt16 cmdCF_len = 0;
+            UInt16 cmdCF_code = 0;
             Byte[] cmdCF_dat = new Byte[256];
             int cmdCF_dat_len = 0;
 
-            UInt16 respCF_len = 0;
+            UInt16 respCF_code = 0;
             Byte[] respCF_dat = new Byte[256];
             int respCF_dat_len = 0;
 
@@ -39,8 +39,8 @@ namespace WindowsApplication1
             Byte nonInvMode = 0x00;
 
             // for address mode
-            Byte[] key = new Byte[8];
-            int key_len = 0;
+            Byte[] uid = new Byte[8];
+            int uid_len = 0;
 
             richTextBox_Resp.Text = "";
             // Refresh repaints now, because Run blocks the UI thread until the reader answers.
@@ -52,14 +52,14 @@ namespace WindowsApplication1
             }
 
             // get the value of non inventory mode
-            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode((bool)Checkbox_RFU_Flag.Checked,
-                                                        (bool)Checkbox_Option_Flag.Checked,
-                                                        (bool)Checkbox_ProtoExtFlag.Checked,
+            LANRELIX_ISO15693.ASTFUNC_CONV_NoneInventoryMode(Checkbox_RFU_Flag.Checked,
+                                                        Checkbox_Option_Flag.Checked,
+                                                        Checkbox_ProtoExtFlag.Checked,
                                                         (ClassLANRELIX_ISO15693.OperationMode)ComboBox_OptMode.SelectedIndex,
                                                         ref nonInvMode);
 
             // resolve the UID
-            status = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref key, ref key_len);
+            status = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref uid, ref uid_len);
             // A conversion result of 0 or -1 aborts before anything is sent, with the same 0 a
             // failed tag response returns.
             if (status == 0)
@@ -74,11 +74,11 @@ namespace WindowsApplication1
 
             // make protcal       
             LANRELIX_ISO15693.TYPESTD_Select_CONVTX(nonInvMode,
-                                               key,
-                                               ref cmdCF_len, ref cmdCF_dat, ref cmdCF_dat_len);
+                                               uid,
+                                               ref cmdCF_code, ref cmdCF_dat, ref cmdCF_dat_len);
 
             // send cmd & show response
-            status = LANRELIX_ISO15693.PollingCmd(cmdCF_len, cmdCF_dat, cmdCF_dat_len, ref respCF_len, ref respCF_dat, ref respCF_dat_len);
+            status = LANRELIX_ISO15693.PollingCmd(cmdCF_code, cmdCF_dat, cmdCF_dat_len, ref respCF_code, ref respCF_dat, ref respCF_dat_len);
             switch (status)
             {
 

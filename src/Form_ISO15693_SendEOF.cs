@@ -83,11 +83,11 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort TxLen = 0;
+            ushort TxCmdCode = 0;
             byte[] Data = new byte[256];
             int iDatalen = 0;
 
-            ushort RxLen = 0;
+            ushort RxCmdCode = 0;
             byte[] RespData = new byte[256];
             int iResplen = 0;
 
@@ -95,8 +95,8 @@ namespace WindowsApplication1
             // Repaint now so the cleared box shows before the poll returns.
             richTextBox_Resp.Refresh();
 
-            LANRELIX_ISO15693.TYPESPC_SendEOF_CONVTX(ClassLANRELIX_ISO15693.TimeOutMode.Use128ms, ref TxLen, ref Data, ref iDatalen);
-            int iResult = LANRELIX_ISO15693.PollingCmd(TxLen, Data, iDatalen, ref RxLen, ref RespData, ref iResplen);
+            LANRELIX_ISO15693.TYPESPC_SendEOF_CONVTX(ClassLANRELIX_ISO15693.TimeOutMode.Use128ms, ref TxCmdCode, ref Data, ref iDatalen);
+            int iResult = LANRELIX_ISO15693.PollingCmd(TxCmdCode, Data, iDatalen, ref RxCmdCode, ref RespData, ref iResplen);
 
             switch (iResult)
             {

@@ -230,12 +230,12 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            ushort txlen = 0;
+            ushort txcmd = 0;
             byte[] txbuff = new byte[256];
-            int index = 0;
-            ushort rxlen = 0;
+            int txcount = 0;
+            ushort rxcmd = 0;
             byte[] rxbuff = new byte[256];
-            int errflg = 0;
+            int rxcount = 0;
 			
             int result;
             byte Flag_byte = 0;
@@ -256,9 +256,9 @@ namespace WindowsApplication1
                 return 0;
             if(result == (-1) )
                 return 0;
-            LANRELIX_ISO15693.TYPESICCus_SetEAS_CONVTX( Flag_byte, UID, ref txlen, ref txbuff, ref index );	
+            LANRELIX_ISO15693.TYPESICCus_SetEAS_CONVTX( Flag_byte, UID, ref txcmd, ref txbuff, ref txcount );	
 
-            result = LANRELIX_ISO15693.PollingCmd(txlen, txbuff, index, ref rxlen, ref rxbuff, ref errflg);
+            result = LANRELIX_ISO15693.PollingCmd(txcmd, txbuff, txcount, ref rxcmd, ref rxbuff, ref rxcount);
             switch(result)
             {
                 case 1:
@@ -295,10 +295,10 @@ namespace WindowsApplication1
             {
                 // Convert.ToString drops the leading zero, so the pad turns 0x0A into "0A".
                 TempStr = "Response> "+ Convert.ToString(rxbuff[0],16).ToUpper().PadLeft(2, '0')+ " - Resp Err\r\n";	
-                // errflg is taken as the reply length including the status byte, so errflg 3
+                // rxcount is taken as the reply length including the status byte, so rxcount 3
                 // prints two data bytes.
-                if( errflg > 1)
-                    TempStr += "Err Data> "+BitConverter.ToString( rxbuff, 1, errflg-1).Replace("-","")+ "\r\n";
+                if( rxcount > 1)
+                    TempStr += "Err Data> "+BitConverter.ToString( rxbuff, 1, rxcount-1).Replace("-","")+ "\r\n";
                 result = 0;	
             }
             richTextBox_Resp.Text = TempStr;			

@@ -15,7 +15,7 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Returns 1 only when the tag's status byte is 01 (and, for reads, the reply decodes).
+        /// Returns 1 only when the tag's status byte is 01.
         /// Returns 0 on an unparsable UID or a tag error. Any other PollingCmd result is returned
         /// unchanged.
         /// </summary>

@@ -28,10 +28,10 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 sendcmdlen = 0;
+            UInt16 sendcmdcode = 0;
             byte[] sendcmd = new byte[256];
             int TxLen = 0;
-            UInt16 resplen = 0;
+            UInt16 respcmdcode = 0;
             byte[] resp = new byte[256];
             int RxLen = 0;
 
@@ -115,12 +115,12 @@ namespace WindowsApplication1
                 PWDMode,
                 RandomVal,
                 MemVal,
-                ref sendcmdlen,
+                ref sendcmdcode,
                 ref sendcmd,
                 ref TxLen);
 
-            iret = LANRELIX_ISO15693.PollingCmd(sendcmdlen, sendcmd,
-                TxLen, ref resplen, ref resp,
+            iret = LANRELIX_ISO15693.PollingCmd(sendcmdcode, sendcmd,
+                TxLen, ref respcmdcode, ref resp,
                 ref RxLen);
 
             switch (iret)

@@ -31,11 +31,11 @@ namespace WindowsApplication1
         public int Run()
         {
            
-            ushort TX_len = 0;
+            ushort TX_CmdCode = 0;
             byte[] TX_buff = new byte[256];
             int Data_len = 0;
 
-            ushort RX_len = 0;
+            ushort RX_CmdCode = 0;
             byte[] RX_buff = new byte[256];
             int RX_Data_len = 0;
 
@@ -46,7 +46,7 @@ namespace WindowsApplication1
             int UID_len = 0;   //for check UID length
 
 
-            byte Password_Byte = 0x00;
+            byte PWDMode_Byte = 0x00;
 
             richTextBox_Resp.Text = "";
             richTextBox_Resp.Refresh();
@@ -78,12 +78,12 @@ namespace WindowsApplication1
                                                            (ClassLANRELIX_ISO15693.AccessPWD)comboBox_AccessPWD.SelectedIndex,
                                                            (ClassLANRELIX_ISO15693.PasswordAllocation)ComboBox_PA.SelectedIndex,
                                                            (ClassLANRELIX_ISO15693.SecurityMode)ComboBox_SecMode.SelectedIndex,
-                                                           ref Password_Byte);
+                                                           ref PWDMode_Byte);
 
-            LANRELIX_ISO15693.TYPESICCus_SetPasswordMode_CONVTX(Flag_Byte, Unique_ID, Password_Byte,
-                                                    ref TX_len, ref TX_buff, ref Data_len);
+            LANRELIX_ISO15693.TYPESICCus_SetPasswordMode_CONVTX(Flag_Byte, Unique_ID, PWDMode_Byte,
+                                                    ref TX_CmdCode, ref TX_buff, ref Data_len);
 
-            Res = LANRELIX_ISO15693.PollingCmd(TX_len, TX_buff, Data_len, ref RX_len, ref RX_buff, ref RX_Data_len);
+            Res = LANRELIX_ISO15693.PollingCmd(TX_CmdCode, TX_buff, Data_len, ref RX_CmdCode, ref RX_buff, ref RX_Data_len);
             switch (Res)
             {
                 case (int)LANRELIX_Class.PCD_RES.COMPLETE:

@@ -26,10 +26,10 @@ namespace WindowsApplication1
         // StayQuiet Command Execute
         public int Run()
         {
-            ushort iTX_len1 = 0;
+            ushort iTX_CmdCode = 0;
             Byte[] TX_buf1 = new Byte[256];
-            int vHaveDataFLAG = 0;
-            ushort iRX_len1 = 0;
+            int iTX_len2 = 0;
+            ushort iRX_CmdCode = 0;
             Byte[] RX_buf1 = new Byte[256];
             int iRX_len2 = 0;
             int iret;
@@ -68,11 +68,11 @@ namespace WindowsApplication1
 
 
             // Convert to StayQuiet Command String
-            LANRELIX_ISO15693.TYPESTD_StayQuiet_CONVTX(vOptionMode, _Send_UID, ref iTX_len1, ref TX_buf1, ref vHaveDataFLAG);
+            LANRELIX_ISO15693.TYPESTD_StayQuiet_CONVTX(vOptionMode, _Send_UID, ref iTX_CmdCode, ref TX_buf1, ref iTX_len2);
 
 
             // Send StayQuiet Command
-            iret = LANRELIX_ISO15693.PollingCmd(iTX_len1, TX_buf1, vHaveDataFLAG, ref iRX_len1, ref RX_buf1, ref iRX_len2);
+            iret = LANRELIX_ISO15693.PollingCmd(iTX_CmdCode, TX_buf1, iTX_len2, ref iRX_CmdCode, ref RX_buf1, ref iRX_len2);
 
 
             // Return codes not listed here add nothing to the log.
@@ -82,19 +82,19 @@ namespace WindowsApplication1
                     LANRELIX_ISO15693.TextBoxLog.Text += "Complete Communicate!\r\n";
                     break;
 
-                case 0: // USBHID TX Error
+                case 0: // port closed, serial write failed or reply unpack failed
                     LANRELIX_ISO15693.TextBoxLog.Text += "Can not Communicate!\r\n";
                     break;
 
-                case -1: // USBHID RX Length = 0
+                case -1: // no serial reply before timeout
                     LANRELIX_ISO15693.TextBoxLog.Text += "No RX response!\r\n";
                     break;
 
-                case -2: // PIPD From RD220 Checking Fail
+                case -2: // frame to RD220 not built (TX check failed)
                     LANRELIX_ISO15693.TextBoxLog.Text += "\r\nTX Data Pck not correct!\r\n";
                     break;
 
-                case -3: // PIPD To RD220 Checking Fail
+                case -3: // frame from RD220 failed its check
                     LANRELIX_ISO15693.TextBoxLog.Text += "RX Data Pck not correct!\r\n";
                     break;
             }

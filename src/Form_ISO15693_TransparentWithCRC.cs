@@ -14,10 +14,10 @@ namespace WindowsApplication1
 
         public int Run()
         {
-            ushort usCmdLen = 0;
+            ushort usCmdCode = 0;
             byte[] CmdData = new byte[256];
             int iCmdLen = 0;
-            ushort usRespLen = 0;
+            ushort usRespCode = 0;
             byte[] RespData2 = new byte[256];
             int iRespLen = 0;
 
@@ -46,9 +46,9 @@ namespace WindowsApplication1
             // The timeout is passed as the combo box index, so the item order must match the
             // TimeOutMode values. TxLen fits the byte cast because TxBuffer holds only 100 bytes.
             LANRELIX_ISO15693.TYPESPC_TransparentWithCRC_CONVTX((ClassLANRELIX_ISO15693.TimeOutMode)this.Combobox_TimeoutMode.SelectedIndex,
-                TxBuffer, (byte)TxLen, ref usCmdLen, ref CmdData, ref iCmdLen);
+                TxBuffer, (byte)TxLen, ref usCmdCode, ref CmdData, ref iCmdLen);
 
-            iret = LANRELIX_ISO15693.PollingCmd(usCmdLen, CmdData, iCmdLen, ref usRespLen, ref RespData2, ref iRespLen);
+            iret = LANRELIX_ISO15693.PollingCmd(usCmdCode, CmdData, iCmdLen, ref usRespCode, ref RespData2, ref iRespLen);
             switch (iret)
             {
                 case 1:

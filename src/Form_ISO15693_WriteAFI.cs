@@ -20,11 +20,11 @@ namespace WindowsApplication1
         //Form Function
         public int Run()
         {
-            UInt16 TXLen = 0;
+            UInt16 TXCmdCode = 0;
             byte[] TXData = new byte[256];
             int TxLength = 0;
 
-            UInt16 RXLen = 0;
+            UInt16 RXCmdCode = 0;
             byte[] RXData = new byte[256];
             int RxLength = 0;
 
@@ -72,9 +72,9 @@ namespace WindowsApplication1
             }
 
 
-            LANRELIX_ISO15693.TYPESTD_WriteAFI_CONVTX(Flags, Cmd_UID, WR_AFI, ref TXLen, ref TXData, ref TxLength);
+            LANRELIX_ISO15693.TYPESTD_WriteAFI_CONVTX(Flags, Cmd_UID, WR_AFI, ref TXCmdCode, ref TXData, ref TxLength);
 
-            retCMD = LANRELIX_ISO15693.PollingCmd(TXLen, TXData, TxLength, ref RXLen, ref RXData, ref RxLength);
+            retCMD = LANRELIX_ISO15693.PollingCmd(TXCmdCode, TXData, TxLength, ref RXCmdCode, ref RXData, ref RxLength);
             switch (retCMD)
             {
                 case 1:

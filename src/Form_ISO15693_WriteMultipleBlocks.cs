@@ -18,12 +18,12 @@ namespace WindowsApplication1
         /// </summary>
         public int Run()
         {
-            UInt16 TxPckLen = 0;
+            UInt16 TxCmdCode = 0;
             byte[] TxPck = new byte[256];
-            int TxSept = 0;
-            UInt16 RxPckLen = 0;
+            int TxCount = 0;
+            UInt16 RxCmdCode = 0;
             byte[] RxPck = new byte[256];
-            int RxSept = 0;
+            int RxCount = 0;
 
             int iResult;
             byte byOptMode = 0;
@@ -115,16 +115,16 @@ namespace WindowsApplication1
                 , byNumOfBlocks
                 , byBlockSize
                 , byDataMultiBlock
-                , ref TxPckLen
+                , ref TxCmdCode
                 , ref TxPck
-                , ref TxSept);
+                , ref TxCount);
 
-            iResult = LANRELIX_ISO15693.PollingCmd(TxPckLen
+            iResult = LANRELIX_ISO15693.PollingCmd(TxCmdCode
                     , TxPck
-                    , TxSept
-                    , ref RxPckLen
+                    , TxCount
+                    , ref RxCmdCode
                     , ref RxPck
-                    , ref RxSept);
+                    , ref RxCount);
             switch (iResult)
             {
                 case 1:
@@ -171,9 +171,9 @@ namespace WindowsApplication1
             {
                 SubStr = "Response> " + Convert.ToString(RxPck[0], 16).ToUpper().PadLeft(2, '0') + " - Resp Err\r\n";
                 // Error data is shown only when the reply holds more than the status byte.
-                if (RxSept > 1)
+                if (RxCount > 1)
                 {
-                    SubStr = SubStr + "Err Data> " + BitConverter.ToString(RxPck, 1, (RxSept - 1)).Replace("-", "") + "\r\n";
+                    SubStr = SubStr + "Err Data> " + BitConverter.ToString(RxPck, 1, (RxCount - 1)).Replace("-", "") + "\r\n";
                 }
                 iResult = 0;
             }

@@ -20,19 +20,19 @@ namespace WindowsApplication1
         //Form Function
         public int Run()
         {
-            UInt16 TXLen = 0;
+            UInt16 TXCmdCode = 0;
             byte[] TXData = new byte[256];
             int TxLength = 0;
 
-            UInt16 RXLen = 0;
+            UInt16 RXCmdCode = 0;
             byte[] RXData = new byte[256];
             int RxLength = 0;
 
             int retCMD;
 
             byte Flags = 0;
-            byte[] OTP_HexData = new byte[8];
-            int OTP_DataLen = 0;
+            byte[] UID_HexData = new byte[8];
+            int UID_DataLen = 0;
 
             byte[] OTP_UID_HexData = new byte[6];
             int OTP_UID_DataLen = 0;
@@ -56,7 +56,7 @@ namespace WindowsApplication1
 
             // The parser's 0 and -1 results both abort with 0, which is the same value Run returns
             // for a tag error reply.
-            retCMD = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref OTP_HexData, ref OTP_DataLen);
+            retCMD = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendUID.Text, ref UID_HexData, ref UID_DataLen);
             if (retCMD == 0)
             {
                 return 0;
@@ -66,7 +66,7 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            // The UID text fills OTP_HexData (8 bytes). The XUID text, at most 12 hex digits,
+            // The UID text fills UID_HexData (8 bytes). The XUID text, at most 12 hex digits,
             // fills OTP_UID_HexData (6 bytes).
             retCMD = LANRELIX_ISO15693.ConvertHexStr2ByteArray(Textbox_SendOTP_UID.Text, ref OTP_UID_HexData, ref OTP_UID_DataLen);
             if (retCMD == 0)
@@ -79,9 +79,9 @@ namespace WindowsApplication1
             }
 
 
-            LANRELIX_ISO15693.TYPESICCus_WriteOTP_UID_CONVTX(Flags, OTP_HexData, OTP_UID_HexData, ref TXLen, ref TXData, ref TxLength);
+            LANRELIX_ISO15693.TYPESICCus_WriteOTP_UID_CONVTX(Flags, UID_HexData, OTP_UID_HexData, ref TXCmdCode, ref TXData, ref TxLength);
 
-            retCMD = LANRELIX_ISO15693.PollingCmd(TXLen, TXData, TxLength, ref RXLen, ref RXData, ref RxLength);
+            retCMD = LANRELIX_ISO15693.PollingCmd(TXCmdCode, TXData, TxLength, ref RXCmdCode, ref RXData, ref RxLength);
             switch (retCMD)
             {
                 case 1:
