@@ -227,7 +227,7 @@ namespace WindowsApplication1
         /// <param name="RxCmd">The received command parameter.</param>
         /// <param name="RxDataPck">The received data parameter.</param>
         /// <param name="countRxData">Length of data parameter to receive.</param>
-        /// <returns>The status of this function. 1:Success 0:Rx pck fail -1:communication layer Fail -2:encapPck Fail -3:checkRxPck Fail</returns>
+        /// <returns>The status of this function. 1:Success 0:transport failed (port closed or write failed) or reply not unpacked -1:no reply (timeout) -2:encapPck Fail -3:checkRxPck Fail</returns>
         public int PollingCmd(UInt16 TxCmd, byte[] TxDataPck, int countTxData, ref UInt16 RxCmd, ref byte[] RxDataPck, ref int countRxData)
         {
             int rtValue;

@@ -27,7 +27,7 @@ namespace WindowsApplication1
         {
 
 
-            var tx_pck = new ushort();
+            var tx_cmd = new ushort();
             var tx_data = new byte[256];
             var tx_data_length = 0;
 
@@ -65,10 +65,10 @@ namespace WindowsApplication1
 
 
 
-            LANRELIX_ISO14443A.TYPEMIFARE_A_Loadkey_CONVTX(Key_array, ref tx_pck, ref tx_data, ref tx_data_length);
+            LANRELIX_ISO14443A.TYPEMIFARE_A_Loadkey_CONVTX(Key_array, ref tx_cmd, ref tx_data, ref tx_data_length);
 
 
-            func_status = LANRELIX_ISO14443A.PollingCmd(tx_pck, tx_data, tx_data_length, ref rx_cmd, ref rx_data, ref rx_data_length);
+            func_status = LANRELIX_ISO14443A.PollingCmd(tx_cmd, tx_data, tx_data_length, ref rx_cmd, ref rx_data, ref rx_data_length);
 
             switch (func_status)
             {

@@ -30,7 +30,7 @@ namespace WindowsApplication1
         public int Run()
         {
 
-            var tx_pck = new ushort();
+            var tx_cmd = new ushort();
             var tx_data = new byte[256];
             var tx_data_length = 0;
 
@@ -54,12 +54,12 @@ namespace WindowsApplication1
             LANRELIX_ISO14443A.ASTFUNC_CONV_PPS0(Checkbox_TransmitPPS1.Checked, ref PPS0);
             LANRELIX_ISO14443A.ASTFUNC_CONV_PPS1((ClassLANRELIX_ISO14443A.DSI)(Combobox_DSI.SelectedIndex), (ClassLANRELIX_ISO14443A.DRI)(Combobox_DRI.SelectedIndex), ref PPS1);
 
-            LANRELIX_ISO14443A.TYPESTD_A_PPS_CONVTX(PPSS, PPS0, PPS1, ref tx_pck, ref tx_data, ref tx_data_length);
+            LANRELIX_ISO14443A.TYPESTD_A_PPS_CONVTX(PPSS, PPS0, PPS1, ref tx_cmd, ref tx_data, ref tx_data_length);
 
 
             // 1 means a full exchange. 0, -1, -2 and -3 are logged below; any other code logs
             // nothing but still ends Run at the status check.
-            func_status = LANRELIX_ISO14443A.PollingCmd(tx_pck, tx_data, tx_data_length, ref rx_cmd, ref rx_data, ref rx_data_length);
+            func_status = LANRELIX_ISO14443A.PollingCmd(tx_cmd, tx_data, tx_data_length, ref rx_cmd, ref rx_data, ref rx_data_length);
 
             switch (func_status)
             {
