@@ -164,11 +164,7 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            lock (LckTakeTransferRx)
-            {
-                whLckTransferRx.WaitOne();
-                whLckTransferRx.Reset();
-            }
+            TakeTransferRx();
             whRcvRx.WaitOne();
             whRcvRx.Reset();
             IndexRx = 0;
@@ -193,11 +189,7 @@ namespace WindowsApplication1
                 Rx = "";
                 return -1;
             }
-            lock (LckTakeTransferRx)
-            {
-                whLckTransferRx.WaitOne();
-                whLckTransferRx.Reset();
-            }
+            TakeTransferRx();
             Rx = System.Text.Encoding.ASCII.GetString(RxPck, 0, RxCount);
             EnableRxFlagmentThread = 0;
             whLckTransferRx.Set();
@@ -219,11 +211,7 @@ namespace WindowsApplication1
                 return 0;
             }
 
-            lock (LckTakeTransferRx)
-            {
-                whLckTransferRx.WaitOne();
-                whLckTransferRx.Reset();
-            }
+            TakeTransferRx();
 
             // Arms the end-of-reply event before writing, so an early end signal cannot be lost.
             whRcvRx.WaitOne();
@@ -266,11 +254,7 @@ namespace WindowsApplication1
             }
 
             // Retakes the lock so no late chunk changes RxPck or RxCount during the copy.
-            lock (LckTakeTransferRx)
-            {
-                whLckTransferRx.WaitOne();
-                whLckTransferRx.Reset();
-            }
+            TakeTransferRx();
 
             if (RxCount == 0)
             {
@@ -393,13 +377,20 @@ namespace WindowsApplication1
             whTimeoutFragRxEnd.Set();
 
         }
-        private void Serial_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        /// <summary>
+        /// Takes whLckTransferRx; LckTakeTransferRx makes its WaitOne and Reset one step.
+        /// </summary>
+        private static void TakeTransferRx()
         {
             lock (LckTakeTransferRx)
             {
                 whLckTransferRx.WaitOne();
                 whLckTransferRx.Reset();
             }
+        }
+        private void Serial_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        {
+            TakeTransferRx();
             int LenRcv = 0;
             Console.WriteLine("Serial Rcv Event On");
             LenRcv = SerialPort1.BytesToRead;
